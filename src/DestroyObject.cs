@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class DestroyObject : MonoBehaviour {
+
+	public float time;
+	
+	void Start () {
+		Destroy(gameObject,time);
+	}
+	
+}
