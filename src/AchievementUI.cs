@@ -55,7 +55,7 @@ public class AchievementUI : MonoBehaviour {
 				number.text = "X" + achievementDate ["rewardValue"];
 				progress.gameObject.SetActive (false);
 				progressText.text = progress.value + "/" + progress.maxValue;
-				getBtn.gameObject.SetActive (false);
+				getBtn.gameObject.SetActive (true);
 				break;
 			case "end":
 				reward.gameObject.SetActive (false);
@@ -81,7 +81,7 @@ public class AchievementUI : MonoBehaviour {
 			DateBase.db.Update<DateBase.Date>("dates",new DateBase.Date[] { commonDate});
 			break;
 		case "gem":
-			commonDate ["gems"] = (int)commonDate ["gems"] + (int)achievementDate ["rewardValue"];
+			commonDate ["gem"] = (int)commonDate ["gem"] + (int)achievementDate ["rewardValue"];
 			DateBase.db.Update<DateBase.Date>("dates",new DateBase.Date[] { commonDate});
 			break;
 		default:

@@ -46,9 +46,8 @@ public class LevelScrollGesture : MonoBehaviour, IBeginDragHandler, IEndDragHand
             }
             else if(currectPos.x < previousPos.x-10)//向左滑时，图片右移
             {
-                // -9400 lies past the last page offset of -7104, so from -7104 one more left swipe
-                // is still allowed.
-                if(LevelGroup.anchoredPosition.x > -9400)
+                // The last page sits at -7104, so a left swipe from there does nothing.
+                if(LevelGroup.anchoredPosition.x > -7004)
                 {
                     LevelGroup.DOAnchorPos(new Vector2(LevelGroup.anchoredPosition.x - moveDis, 0), 0.5f).SetEase(Ease.OutBack).OnComplete(OnCompleteDradEnd);
                     isCanScroll = false;
