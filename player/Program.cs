@@ -2,11 +2,13 @@
 // from standard input one command a line. See README.md for the commands.
 using System;
 using System.Collections.Generic;
+using Stopwatch = System.Diagnostics.Stopwatch;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -20,6 +22,7 @@ namespace Player
 		public static int Main ()
 		{
 			Console.OutputEncoding = Encoding.UTF8;
+			Console.InputEncoding = Encoding.UTF8;
 			return Run (Console.In);
 		}
 
@@ -101,12 +104,18 @@ namespace Player
 			return float.Parse (text, CultureInfo.InvariantCulture);
 		}
 
-		/// <summary>Runs the frames of that many seconds, at least one.</summary>
+		/// <summary>Runs the frames of that many seconds, at least one, paced as a player's
+		/// 60 frames a second, so that work the scripts hand to other threads keeps up.</summary>
 		static void Frames (float seconds)
 		{
 			int count = Math.Max (1, (int)Math.Round (seconds / FrameTime));
-			for (int i = 0; i < count && !EngineHost.QuitRequested; i++)
+			var clock = Stopwatch.StartNew ();
+			for (int i = 0; i < count && !EngineHost.QuitRequested; i++) {
 				EngineHost.Step (FrameTime);
+				int ahead = (int)((i + 1) * FrameTime * 1000 - clock.ElapsedMilliseconds);
+				if (ahead > 0)
+					Thread.Sleep (ahead);
+			}
 		}
 
 		static string PathOf (Transform t)

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
+using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -42,7 +43,41 @@ namespace Tests
 			return output.Result;
 		}
 
+		/// <summary>Plays the commands in this process, so that the test can look at the scene after
+		/// them; a new DateBase opens the store, as at a new start of the game.</summary>
+		public static string InProcess (string commands, string save)
+		{
+			Environment.SetEnvironmentVariable ("GAME_SAVE_DIR", save);
+			Environment.SetEnvironmentVariable ("GAME_NETWORK", "off");
+			EngineHost.Reset ();
+			DateBase.db = null;
+			var output = new StringWriter ();
+			TextWriter console = Console.Out;
+			Console.SetOut (output);
+			try {
+				Player.Program.Run (new StringReader (commands.Replace ("; ", "\n")));
+			} finally {
+				Console.SetOut (console);
+			}
+			return output.ToString ();
+		}
+
+		/// <summary>More frames of the scene an InProcess run left.</summary>
+		public static void Frames (float seconds)
+		{
+			for (int i = 0; i < (int)Math.Round (seconds * 60); i++)
+				EngineHost.Step (1f / 60);
+		}
+
+		public static T Get<T> (string objectName) where T : Component
+		{
+			return Player.Program.Find (objectName).GetComponent<T> ();
+		}
+
 		/// <summary>From a fresh save to the Main scene.</summary>
 		public const string ToMain = "wait 1.2; ";
+
+		/// <summary>From a fresh save through the story to the LevelChoose scene.</summary>
+		public const string ToLevelChoose = ToMain + "call MainUI.StartGame; wait 0.1; key Escape; wait 0.1; ";
 	}
 }
