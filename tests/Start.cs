@@ -74,6 +74,18 @@ namespace Tests
 			return Player.Program.Find (objectName).GetComponent<T> ();
 		}
 
+		/// <summary>Edits the save file by hand: sets key of record id to a typed value ("int:5").</summary>
+		public static void Edit (string save, string id, string key, string value)
+		{
+			string file = Path.Combine (save, "dates.txt");
+			string[] lines = File.ReadAllLines (file);
+			int at = Array.IndexOf (lines, "[" + id + "]");
+			while (!lines [++at].StartsWith (key + " = "))
+				;
+			lines [at] = key + " = " + value;
+			File.WriteAllLines (file, lines);
+		}
+
 		/// <summary>From a fresh save to the Main scene.</summary>
 		public const string ToMain = "wait 1.2; ";
 
