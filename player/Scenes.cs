@@ -182,6 +182,7 @@ namespace Player
 				Btn ("UnlockBtn", locked, () => ui.UnlockLevelsGroup (group));
 
 				var toggle = Ui<Toggle> ("Toggle" + g, canvas);
+				toggle.isOn = false;
 				var shown = page.gameObject.AddComponent<ToggledObject> ();
 				toggle.onValueChanged.AddListener (on => shown.OnToggle (toggle));
 				ui.LevelsToggle [g] = toggle;
