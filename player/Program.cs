@@ -31,6 +31,12 @@ namespace Player
 		{
 			Scenes.Register ();
 			EngineHost.LoadScene ("StartUp");
+			return Continue (input);
+		}
+
+		/// <summary>Plays the commands in the scene that is loaded.</summary>
+		public static int Continue (TextReader input)
+		{
 			string line;
 			while (!EngineHost.QuitRequested && (line = input.ReadLine ()) != null) {
 				line = line.Trim ();

@@ -62,6 +62,20 @@ namespace Tests
 			return output.ToString ();
 		}
 
+		/// <summary>More commands in the scene an InProcess run left.</summary>
+		public static string InProcessMore (string commands)
+		{
+			var output = new StringWriter ();
+			TextWriter console = Console.Out;
+			Console.SetOut (output);
+			try {
+				Player.Program.Continue (new StringReader (commands.Replace ("; ", "\n")));
+			} finally {
+				Console.SetOut (console);
+			}
+			return output.ToString ();
+		}
+
 		/// <summary>More frames of the scene an InProcess run left.</summary>
 		public static void Frames (float seconds)
 		{
