@@ -7,6 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
 using UnityEngine;
@@ -60,28 +61,27 @@ namespace Player
 				Frames (Number (args [0]));
 				break;
 			case "call":
-				Call (args);
-				Frames (0);
+				Frames (0, Call (args));
 				break;
 			case "click":
-				Pointer<IPointerDownHandler> (args [0], (h, e) => h.OnPointerDown (e));
-				Pointer<IPointerUpHandler> (args [0], (h, e) => h.OnPointerUp (e));
-				Pointer<IPointerClickHandler> (args [0], (h, e) => h.OnPointerClick (e));
-				Frames (0);
+				Frames (0, () => {
+					Pointer<IPointerDownHandler> (args [0], (h, e) => h.OnPointerDown (e));
+					Pointer<IPointerUpHandler> (args [0], (h, e) => h.OnPointerUp (e));
+					Pointer<IPointerClickHandler> (args [0], (h, e) => h.OnPointerClick (e));
+				});
 				break;
 			case "hold":
-				Pointer<IPointerDownHandler> (args [0], (h, e) => h.OnPointerDown (e));
-				Frames (Number (args [1]));
-				Pointer<IPointerUpHandler> (args [0], (h, e) => h.OnPointerUp (e));
-				Frames (0);
+				Frames (Number (args [1]), () => Pointer<IPointerDownHandler> (args [0], (h, e) => h.OnPointerDown (e)));
+				Frames (0, () => Pointer<IPointerUpHandler> (args [0], (h, e) => h.OnPointerUp (e)));
 				break;
 			case "drag":
-				Pointer<IBeginDragHandler> (args [0], (h, e) => h.OnBeginDrag (e));
-				Pointer<IEndDragHandler> (args [0], (h, e) => {
-					e.position += new Vector2 (Number (args [1]), 0);
-					h.OnEndDrag (e);
+				Frames (0, () => {
+					Pointer<IBeginDragHandler> (args [0], (h, e) => h.OnBeginDrag (e));
+					Pointer<IEndDragHandler> (args [0], (h, e) => {
+						e.position += new Vector2 (Number (args [1]), 0);
+						h.OnEndDrag (e);
+					});
 				});
-				Frames (0);
 				break;
 			case "key":
 				EngineHost.PressKey ((KeyCode)Enum.Parse (typeof(KeyCode), args [0], true));
@@ -111,13 +111,14 @@ namespace Player
 		}
 
 		/// <summary>Runs the frames of that many seconds, at least one, paced as a player's
-		/// 60 frames a second, so that work the scripts hand to other threads keeps up.</summary>
-		static void Frames (float seconds)
+		/// 60 frames a second, so that work the scripts hand to other threads keeps up; the
+		/// input comes in the first frame, as input events do.</summary>
+		static void Frames (float seconds, Action input = null)
 		{
 			int count = Math.Max (1, (int)Math.Round (seconds / FrameTime));
 			var clock = Stopwatch.StartNew ();
 			for (int i = 0; i < count && !EngineHost.QuitRequested; i++) {
-				EngineHost.Step (FrameTime);
+				EngineHost.Step (FrameTime, i == 0 ? input : null);
 				int ahead = (int)((i + 1) * FrameTime * 1000 - clock.ElapsedMilliseconds);
 				if (ahead > 0)
 					Thread.Sleep (ahead);
@@ -157,7 +158,7 @@ namespace Player
 		}
 
 		/// <summary>What an OnClick or animation event wired in the inspector does.</summary>
-		static void Call (string[] args)
+		static Action Call (string[] args)
 		{
 			int dot = args [0].LastIndexOf ('.');
 			Type type = GameType (args [0].Substring (0, dot));
@@ -176,11 +177,13 @@ namespace Player
 			if (method == null)
 				throw new InvalidOperationException ("no method " + type.Name + "." + methodName + " with " + values.Length + " arguments");
 			object[] parameters = method.GetParameters ().Select ((p, i) => Parse (values [i], p.ParameterType)).ToArray ();
-			try {
-				method.Invoke (target, parameters);
-			} catch (TargetInvocationException e) {
-				Debug.LogError (e.InnerException.GetType ().Name + ": " + e.InnerException.Message);
-			}
+			return () => {
+				try {
+					method.Invoke (target, parameters);
+				} catch (TargetInvocationException e) {
+					ExceptionDispatchInfo.Throw (e.InnerException);
+				}
+			};
 		}
 
 		static object Parse (string value, Type type)
@@ -225,20 +228,19 @@ namespace Player
 			GameObject b = with == null ? hero : Nearest (with, a.transform.position);
 			Collider2D colliderA = a.GetComponentInChildren<Collider2D> ();
 			Collider2D colliderB = b.GetComponentInChildren<Collider2D> ();
-			string meet;
-			if (colliderA.isTrigger || colliderB.isTrigger) {
-				meet = "trigger";
-				a.SendMessage ("OnTriggerEnter2D", colliderB);
-				b.SendMessage ("OnTriggerEnter2D", colliderA);
-			} else {
-				meet = "collision";
-				a.SendMessage ("OnCollisionEnter2D", new Collision2D (colliderB));
-				b.SendMessage ("OnCollisionEnter2D", new Collision2D (colliderA));
-			}
-			Frames (0);
+			bool trigger = colliderA.isTrigger || colliderB.isTrigger;
+			Frames (0, () => {
+				if (trigger) {
+					a.SendMessage ("OnTriggerEnter2D", colliderB);
+					b.SendMessage ("OnTriggerEnter2D", colliderA);
+				} else {
+					a.SendMessage ("OnCollisionEnter2D", new Collision2D (colliderB));
+					b.SendMessage ("OnCollisionEnter2D", new Collision2D (colliderA));
+				}
+			});
 			Vector3 p = hero.transform.position;
 			Console.WriteLine (string.Format (CultureInfo.InvariantCulture, "touch: {0} meets {1} ({2}); hero at ({3:0.00}, {4:0.00})",
-				a.name, b.name, meet, p.x, p.y));
+				a.name, b.name, trigger ? "trigger" : "collision", p.x, p.y));
 		}
 
 		static GameObject Nearest (string tag, Vector3 from)

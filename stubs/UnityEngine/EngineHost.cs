@@ -43,13 +43,16 @@ namespace UnityEngine
 			Time.Reset();
 		}
 
-		public static void Step(float dt)
+		// input runs after Start and before Update, where the player's input events and physics
+		// messages come in a frame: what it adds starts on the next frame.
+		public static void Step(float dt, Action input = null)
 		{
 			Time.Advance(dt);
 			keysNow.Clear(); keysNow.UnionWith(keysNext); keysNext.Clear();
 			var snap = behaviours.ToArray();
 			foreach (var b in snap)
 				if (!b.started && Live(b)) { b.started = true; var r = Call(b, "Start") as IEnumerator; if (r != null) StartRoutine(b, r, "Start"); }
+			if (input != null) try { input(); } catch (Exception e) { Report(e); }
 			foreach (var b in snap) if (b.started && Live(b)) Call(b, "Update");
 			RunCoroutines();
 			foreach (var p in invokes.Where(p => p.frame < Time.frameCount && p.due <= Time.timeD + 1e-6).ToArray())
