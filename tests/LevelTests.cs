@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -42,10 +41,7 @@ namespace Tests
 			Environment.SetEnvironmentVariable ("GAME_SAVE_DIR", Start.NewFolder ());
 			DateBase.db = null;
 			Player.Scenes.Register ();
-			var output = new StringWriter ();
-			TextWriter console = Console.Out;
-			Console.SetOut (output);
-			try {
+			string output = Start.Capture (() => {
 				for (int id = 0; id <= 45; id++) {
 					EngineHost.Reset ();
 					Golbal.LevelID = id;
@@ -54,10 +50,8 @@ namespace Tests
 					Assert.True (Hero != null && Hero.GetComponent<PlayerController> () != null, "level " + id);
 					Assert.True (EngineHost.Objects.Count (o => o.transform.parent != null && o.transform.parent.name == "Map") > 20, "level " + id);
 				}
-			} finally {
-				Console.SetOut (console);
-			}
-			Assert.DoesNotContain ("Exception", output.ToString ());
+			});
+			Assert.DoesNotContain ("Exception", output);
 		}
 
 		[Fact]
@@ -199,16 +193,11 @@ namespace Tests
 		{
 			Level (1, then: "key Escape");
 			Assert.True (Player.Program.Find ("PausePanel").activeSelf);
-			var output = new StringWriter ();
-			TextWriter console = Console.Out;
-			Console.SetOut (output);
-			try {
+			string output = Start.Capture (() => {
 				for (int i = 0; i < 600; i++)
 					LevelManager.Instance.theLtad_Level.ShowGamePauseAD ();
-			} finally {
-				Console.SetOut (console);
-			}
-			Assert.InRange (output.ToString ().Split ("Ad: interstitial gamepause").Length - 1, 130, 230);
+			});
+			Assert.InRange (output.Split ("Ad: interstitial gamepause").Length - 1, 130, 230);
 		}
 	}
 }

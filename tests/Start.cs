@@ -51,11 +51,17 @@ namespace Tests
 			Environment.SetEnvironmentVariable ("GAME_NETWORK", "off");
 			EngineHost.Reset ();
 			DateBase.db = null;
+			return Capture (() => Player.Program.Run (new StringReader (commands.Replace ("; ", "\n"))));
+		}
+
+		/// <summary>What the game prints while the action runs.</summary>
+		public static string Capture (Action action)
+		{
 			var output = new StringWriter ();
 			TextWriter console = Console.Out;
 			Console.SetOut (output);
 			try {
-				Player.Program.Run (new StringReader (commands.Replace ("; ", "\n")));
+				action ();
 			} finally {
 				Console.SetOut (console);
 			}
@@ -65,15 +71,7 @@ namespace Tests
 		/// <summary>More commands in the scene an InProcess run left.</summary>
 		public static string InProcessMore (string commands)
 		{
-			var output = new StringWriter ();
-			TextWriter console = Console.Out;
-			Console.SetOut (output);
-			try {
-				Player.Program.Continue (new StringReader (commands.Replace ("; ", "\n")));
-			} finally {
-				Console.SetOut (console);
-			}
-			return output.ToString ();
+			return Capture (() => Player.Program.Continue (new StringReader (commands.Replace ("; ", "\n"))));
 		}
 
 		/// <summary>More frames of the scene an InProcess run left.</summary>
