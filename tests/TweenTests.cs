@@ -43,11 +43,12 @@ namespace Tests
 		[Fact]
 		public void QuitPanelScalesOpenAndShut ()
 		{
-			string save = Start.NewFolder ();
-			Start.InProcess (Start.ToMain + "call MainUI.OpenQuitGamePanel; wait 0.5", save);
+			Start.InProcess (Start.ToMain + "key Escape; wait 0.5", Start.NewFolder ());
 			Near (1, Start.Get<RectTransform> ("QuitGamePanel").localScale.x);
-			Start.InProcess (Start.ToMain + "key Escape; wait 0.5; call MainUI.CloseQuitGamePanel; wait 0.5", save);
+			Start.InProcessMore ("call MainUI.CloseQuitGamePanel; wait 0.5");
 			Near (0, Start.Get<RectTransform> ("QuitGamePanel").localScale.x);
+			Start.InProcessMore ("call MainUI.OpenQuitGamePanel; wait 0.5");
+			Near (1, Start.Get<RectTransform> ("QuitGamePanel").localScale.x);
 		}
 
 		[Fact]
