@@ -92,8 +92,7 @@ namespace Tests
 		[Fact]
 		public void GoldCountsAndTrapsCostLivesWithAPauseBetween ()
 		{
-			string save = Start.NewFolder ();
-			Start.Play (Start.ToLevelChoose, save);
+			string save = Start.PastStory ();
 			Start.Edit (save, "common", "life", "int:2");
 			Level (3, save, "click Input; touch gold; touch trap; touch trap");
 			Assert.Equal ("1", Text ("GoldText"));
@@ -170,8 +169,7 @@ namespace Tests
 		[Fact]
 		public void AWinSavesStarsBestGoldAndUnlocksTheNextLevel ()
 		{
-			string save = Start.NewFolder ();
-			Start.Play (Start.ToLevelChoose, save);
+			string save = Start.PastStory ();
 			string output = Level (1, save, "click Input; touch gold; touch gold; touch doorEnd; record levels; record common");
 			Assert.True (Player.Program.Find ("WinPanel").activeSelf);
 			Assert.True (Player.Program.Find ("Star4").activeSelf);

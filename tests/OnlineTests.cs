@@ -25,8 +25,7 @@ namespace Tests
 		/// <summary>A save past the story, with that score.</summary>
 		static string Save (int score)
 		{
-			string save = Start.NewFolder ();
-			Start.Play (Start.ToLevelChoose, save, offline: true);
+			string save = Start.PastStory ();
 			Start.Edit (save, "common", "score", "int:" + score);
 			return save;
 		}

@@ -15,8 +15,7 @@ namespace Tests
 		[Fact]
 		public void LevelListShowsLocksStarsAndCompletesTotalsOnce ()
 		{
-			string save = Start.NewFolder ();
-			Start.Play (Start.ToLevelChoose, save);
+			string save = Start.PastStory ();
 			foreach (string star in new [] { "1_stars1", "1_stars2", "1_stars4", "2_stars3" })
 				Start.Edit (save, "levels", star, "bool:true");
 			Start.Edit (save, "levels", "2_isUnlock", "bool:true");
@@ -126,8 +125,7 @@ namespace Tests
 		[Fact]
 		public void CompletedAchievementsPayTheirRewardOnce ()
 		{
-			string save = Start.NewFolder ();
-			Start.Play (Start.ToLevelChoose, save);
+			string save = Start.PastStory ();
 			Start.Edit (save, "achievement_killMonster01", "state", "string:complete");
 			Start.Edit (save, "achievement_ktplay", "state", "string:complete");
 			Start.InProcess (Start.ToMain + "call MainUI.StartGame; wait 0.1; call LevelChooseUI.OpenAchievement; wait 0.1", save);

@@ -19,6 +19,14 @@ namespace Tests
 			return folder;
 		}
 
+		/// <summary>A save folder whose game is past the story, as a first run leaves it.</summary>
+		public static string PastStory ()
+		{
+			string save = NewFolder ();
+			Play (ToLevelChoose, save, offline: true);
+			return save;
+		}
+
 		/// <summary>Types the commands into the start; returns what it printed.</summary>
 		public static string Play (string commands, string save = null, string leanCloudData = null, bool offline = false)
 		{
