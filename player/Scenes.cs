@@ -289,10 +289,16 @@ namespace Player
 			ui.WinPanel = Rect ("WinPanel", canvas).gameObject;
 			ui.WinStars = Enumerable.Range (1, 4).Select (i => Rect ("Star" + i, ui.WinPanel.transform).gameObject).ToArray ();
 			Label ("Text", ui.WinPanel.transform, "胜利");
+			Btn ("MenuBtn", ui.WinPanel.transform, ui.ReturnToLevelChoose);
 			ui.LosePanel = Rect ("LosePanel", canvas).gameObject;
 			Label ("Text", ui.LosePanel.transform, "失败");
+			Btn ("RestartBtn", ui.LosePanel.transform, ui.Restart);
+			Btn ("MenuBtn", ui.LosePanel.transform, ui.ReturnToLevelChoose);
 			ui.PausePanel = Rect ("PausePanel", canvas).gameObject;
 			Label ("Text", ui.PausePanel.transform, "暂停");
+			Btn ("ResumeBtn", ui.PausePanel.transform, ui.ClosePausePanel);
+			Btn ("RestartBtn", ui.PausePanel.transform, ui.Restart);
+			Btn ("MenuBtn", ui.PausePanel.transform, ui.ReturnToLevelChoose);
 
 			Ui<InputController> ("Input", canvas);
 			var tutorial = Add<LevelTutorial> ("LevelTutorial", canvas);
@@ -422,7 +428,7 @@ namespace Player
 
 				var f2 = Prefab ("Fire02Trap");
 				f2.AddComponent<Fire02Trap> ();
-				Child (f2, "v_attack", 1, 0);
+				Child (f2, "v_attack", -1, 0);
 				Child (f2, "1");
 				Child (f2, "2");
 				Child (f2, "3");
@@ -452,6 +458,8 @@ namespace Player
 				wallSide = Prefab ("WallSide", "wallSide", collider: true).transform;
 				tutorial = Prefab ("Tutorial", "tutorial", trigger: true).transform;
 				floorGround = Prefab ("FloorGround", collider: true, floor: true).transform;
+				// LevelGenerate lays 10 ground tiles side by side from x -14 to the right wall.
+				floorGround.localScale = new Vector3 (2.8f, 1, 1);
 				gold = Prefab ("Gold", "gold", trigger: true).transform;
 				spike = Prefab ("SpikeTrap", "trap", trigger: true).transform;
 				floorFragile = Prefab ("FloorFragile", "floorFragile", collider: true, floor: true).transform;

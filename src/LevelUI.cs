@@ -81,6 +81,22 @@ public class LevelUI : MonoBehaviour {
 
 	public void OpenPausePanel () {
 		PausePanel.SetActive (true);
+		Time.timeScale = 0;
 		LevelManager.Instance.theLtad_Level.ShowGamePauseAD ();
+	}
+
+	public void ClosePausePanel () {
+		PausePanel.SetActive (false);
+		Time.timeScale = 1;
+	}
+
+	public void Restart () {
+		Time.timeScale = 1;
+		Application.LoadLevel ("Level");
+	}
+
+	public void ReturnToLevelChoose () {
+		Time.timeScale = 1;
+		Application.LoadLevel ("LevelChoose");
 	}
 }

@@ -49,6 +49,7 @@ namespace Tests
 					Start.Frames (0.2f);
 					Assert.True (Hero != null && Hero.GetComponent<PlayerController> () != null, "level " + id);
 					Assert.True (EngineHost.Objects.Count (o => o.transform.parent != null && o.transform.parent.name == "Map") > 20, "level " + id);
+					Assert.True (Physics2D.Linecast (Hero.position, Hero.Find ("v_ground_back").position, 1 << LayerMask.NameToLayer ("Floor")), "hero on a floor in level " + id);
 				}
 			});
 			Assert.DoesNotContain ("Exception", output);
@@ -104,6 +105,10 @@ namespace Tests
 			Assert.Equal ("0", Text ("LifeText"));
 			Assert.True (Player.Program.Find ("LosePanel").activeSelf);
 			Assert.Contains ("value 1,", output);
+			Start.InProcessMore ("click RestartBtn; wait 0.1");
+			Assert.False (Player.Program.Find ("LosePanel").activeSelf);
+			Assert.Equal ("2", Text ("LifeText"));
+			Assert.Equal ("0", Text ("TimeText"));
 		}
 
 		[Fact]
@@ -158,7 +163,8 @@ namespace Tests
 			var fireball = EngineHost.Objects.First (o => o.name == "effect_item_fire02(Clone)").transform;
 			Vector3 at = fireball.position;
 			Start.Frames (0.2f);
-			Assert.NotEqual (at, fireball.position);
+			// The traps at the right wall fire to the left.
+			Assert.True (fireball.position.x < at.x - 0.3f);
 			Level (31);
 			var gear = EngineHost.Objects.First (o => o.name == "SawtoothGear(Clone)").transform;
 			at = gear.position;
@@ -176,6 +182,9 @@ namespace Tests
 			Assert.False (Player.Program.Find ("Star3").activeSelf);
 			Assert.Contains ("1_gold 2, 1_goldMax 12, 1_timeMax 120, 1_stars1 true, 1_stars2 true, 1_stars3 false, 1_stars4 true, 2_isUnlock true", output);
 			Assert.Contains ("score 2, starsMax 180, currectLevelID 2", output);
+			Start.InProcessMore ("click MenuBtn; wait 0.2");
+			Assert.Equal ("LevelChoose", Application.loadedLevelName);
+			Assert.True (Start.Get<Toggle> ("Toggle0").isOn);
 
 			// A worse second run keeps the stars and the best gold.
 			output = Start.InProcess (Start.ToMain + "call MainUI.StartGame; wait 0.1; call LevelChooseUI.StartGame 1; wait 0.1; click Input; touch doorEnd; record levels; record common", save);
@@ -187,15 +196,26 @@ namespace Tests
 		}
 
 		[Fact]
-		public void EscapePausesAndThePauseAdShowsAboutOneTimeInThree ()
+		public void EscapePausesUntilResumedOrLeftAndThePauseAdShowsAboutOneTimeInThree ()
 		{
-			Level (1, then: "key Escape");
+			Level (1, then: "click Input; wait 0.5; key Escape");
 			Assert.True (Player.Program.Find ("PausePanel").activeSelf);
+			float x = Hero.position.x;
+			Start.Frames (1.5f);
+			Assert.Equal (x, Hero.position.x);
+			Assert.Equal ("0", Text ("TimeText"));
+			Start.InProcessMore ("click ResumeBtn; wait 1");
+			Assert.False (Player.Program.Find ("PausePanel").activeSelf);
+			Assert.Equal ("1", Text ("TimeText"));
+			Assert.NotEqual (x, Hero.position.x);
 			string output = Start.Capture (() => {
 				for (int i = 0; i < 600; i++)
 					LevelManager.Instance.theLtad_Level.ShowGamePauseAD ();
 			});
 			Assert.InRange (output.Split ("Ad: interstitial gamepause").Length - 1, 130, 230);
+			Start.InProcessMore ("key Escape; click MenuBtn; wait 0.1");
+			Assert.Equal ("LevelChoose", Application.loadedLevelName);
+			Assert.Equal (1, Time.timeScale);
 		}
 	}
 }
