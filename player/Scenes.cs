@@ -115,7 +115,7 @@ namespace Player
 			sound.audioName = "buttonClick";
 			Label ("Text", start.transform).gameObject.AddComponent<LocalizedText> ().localizedKey = "Main.开始游戏";
 			Btn ("CreditsBtn", mainUI.ButtonBG, mainUI.OpenCredits);
-			Btn ("QuitBtn", mainUI.ButtonBG, mainUI.OpenQuitGamePanel);
+			var quit = Btn ("QuitBtn", mainUI.ButtonBG, mainUI.OpenQuitGamePanel);
 			mainUI.QuitGamePanel = Rect ("QuitGamePanel", canvas);
 			Btn ("YesBtn", mainUI.QuitGamePanel, mainUI.QuitGame);
 			Btn ("NoBtn", mainUI.QuitGamePanel, mainUI.CloseQuitGamePanel);
@@ -130,7 +130,7 @@ namespace Player
 			moreGames.OpenBtn = Ui<Button> ("OpenBtn", moreGames.MoreGamePanel);
 			moreGames.CloseBtn = Ui<Button> ("CloseBtn", moreGames.MoreGamePanel);
 
-			Add<Ltad_Main> ("Ltad_Main");
+			quit.onClick.AddListener (Add<Ltad_Main> ("Ltad_Main").ShowQuitGameAD);
 			Add<Loom> ("Loom");
 			Add<UserManager> ("UserManager");
 			Common ();
@@ -161,6 +161,7 @@ namespace Player
 			int[] firstLevel = { 1, 6, 16, 31, 46 };
 			ui.LevelGroup = new RectTransform[4];
 			ui.LevelsToggle = new Toggle[4];
+			var pageToggles = Add<ToggleGroup> ("PageToggles", canvas);
 			ui.LevelsBtn = new Button[45];
 			for (int g = 0; g < 4; g++) {
 				int group = g;
@@ -183,6 +184,7 @@ namespace Player
 
 				var toggle = Ui<Toggle> ("Toggle" + g, canvas);
 				toggle.isOn = false;
+				toggle.group = pageToggles;
 				var shown = page.gameObject.AddComponent<ToggledObject> ();
 				toggle.onValueChanged.AddListener (on => shown.OnToggle (toggle));
 				ui.LevelsToggle [g] = toggle;

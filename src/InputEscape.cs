@@ -15,6 +15,7 @@ public class InputEscape : MonoBehaviour {
 				MonoSingleton<MainManager>.Instance.theMainUI.OpenQuitGamePanel();
 				break;
 			case "Story" :
+				AudioController.UnpauseCategory("Music", 0);
 				Application.LoadLevel( "LevelChoose" );
 				break;
 			case "Shop":

@@ -73,10 +73,10 @@ public class LeaderboardUI : MonoSingleton<LeaderboardUI>
 	}
 
 	void GetRank2(){
-		//第二次查询：上述对象中按照更新时间排序（id为updateAt）并查找自己的顺位
+		//第二次查询：上述对象中按照更新时间排序（id为updatedAt）并查找自己的顺位
 		LeanCloud.AVUser.Query
 			.WhereEqualTo("score",LeanCloud.AVUser.CurrentUser.Get<int>("score"))
-				.OrderBy("updateAt")
+				.OrderBy("updatedAt")
 				.FindAsync().ContinueWith(t =>
 		                          {
 			if(t.IsCompleted){

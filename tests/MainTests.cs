@@ -13,11 +13,13 @@ namespace Tests
 		}
 
 		[Fact]
-		public void StartGameGoesToTheStoryOnlyTheFirstTime ()
+		public void StartGameGoesToTheStoryOnlyTheFirstTimeAndEscapeLeavesItWithMusic ()
 		{
 			string output = Start.Play (Start.ToMain + "call MainUI.StartGame; wait 0.1; show; key Escape; wait 0.1; key Escape; wait 0.1; call MainUI.StartGame; wait 0.1; show");
 			Assert.Contains ("scene: Story", output);
 			Assert.Contains ("scene: LevelChoose", output.Substring (output.IndexOf ("scene: Story")));
+			// The story pauses the music; back on Main it plays again.
+			Assert.Contains ("Audio: music musicBG", output.Substring (output.IndexOf ("scene: Story")));
 		}
 
 		[Fact]
@@ -30,9 +32,10 @@ namespace Tests
 		}
 
 		[Fact]
-		public void QuitGameEndsTheRun ()
+		public void QuitShowsTheExitAdAndEndsTheRun ()
 		{
 			string output = Start.Play (Start.ToMain + "click QuitBtn; wait 0.3; click YesBtn; show");
+			Assert.Contains ("Ad: interstitial gameexit", output);
 			Assert.DoesNotContain ("scene:", output);
 		}
 

@@ -6,16 +6,18 @@ namespace Tests
 	/// <summary>Issue 8: sign-in, score, leaderboard, rename, more games and loading.</summary>
 	public class OnlineTests
 	{
-		/// <summary>A LeanCloud data file: other players and a MoreGames object with a picture.</summary>
-		static string Data ()
+		const string Players = @"
+				{""username"":""ann"",""password"":""a"",""playerName"":""Ann"",""score"":300},
+				{""username"":""dan"",""password"":""d"",""playerName"":""Dan"",""score"":100},
+				{""username"":""bob"",""password"":""b"",""playerName"":""Bob"",""score"":50}";
+
+		/// <summary>A LeanCloud data file: players and a MoreGames object with a picture.</summary>
+		static string Data (string players = Players)
 		{
 			string folder = Start.NewFolder ();
 			File.WriteAllBytes (Path.Combine (folder, "game.png"), new byte[] { 137, 80, 78, 71 });
 			string data = Path.Combine (folder, "data.json");
-			File.WriteAllText (data, @"{""users"":[
-				{""username"":""ann"",""password"":""a"",""playerName"":""Ann"",""score"":300},
-				{""username"":""dan"",""password"":""d"",""playerName"":""Dan"",""score"":100},
-				{""username"":""bob"",""password"":""b"",""playerName"":""Bob"",""score"":50}],
+			File.WriteAllText (data, @"{""users"":[" + players + @"],
 				""objects"":[{""className"":""MoreGames"",""objectId"":""5640397460b2626520dbc374"",""showId"":1,
 				""openUrl"":""http://example.com/game"",
 				""picture"":{""__type"":""File"",""name"":""game.png"",""url"":""file://" + folder + @"/game.png""}}]}");
@@ -50,6 +52,15 @@ namespace Tests
 			Assert.Contains ("Rank4/name: Bob\nCanvas/Rows/Rank4/score: 50", output);
 			Assert.Matches ("Canvas/UserSelf/name: 玩家[0-9]+\nCanvas/UserSelf/score: 100\nCanvas/UserSelf/rank: 3", output);
 			Assert.DoesNotContain ("Loading(Clone)", output);
+
+			// Among equal scores the one saved last ranks last: opening the leaderboard saves the
+			// player's score after Dan's and Eve's.
+			string save = Save (100);
+			Start.Edit (save, "user", "username", "string:me");
+			Start.Edit (save, "user", "password", "string:m");
+			output = Start.Play (ToLeaderboard + "show", save, Data (@"{""username"":""me"",""password"":""m"",""playerName"":""Me"",""score"":100},
+				{""username"":""eve"",""password"":""e"",""playerName"":""Eve"",""score"":100}," + Players));
+			Assert.Contains ("Canvas/UserSelf/name: Me\nCanvas/UserSelf/score: 100\nCanvas/UserSelf/rank: 4", output);
 
 			string offline = Start.Play (ToLeaderboard + "show", Save (100), Data (), offline: true);
 			Assert.Contains ("scene: LevelChoose", offline);

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -66,7 +67,9 @@ namespace Tests
 			Start.InProcess (Start.ToMain + "call MainUI.StartGame; wait 0.1; drag LevelGroups -300; wait 0.6; drag LevelGroups -300; wait 0.6; drag LevelGroups -300; wait 0.6; drag LevelGroups -300; wait 0.6", save);
 			pages = Start.Get<RectTransform> ("LevelGroups");
 			Assert.Equal (-7104, pages.anchoredPosition.x, 1);
-			Assert.True (Start.Get<Toggle> ("Toggle3").isOn);
+			// The page toggles share a group: only the last page's is on, and only that page shows.
+			Assert.Equal (new[] { false, false, false, true }, Enumerable.Range (0, 4).Select (i => Start.Get<Toggle> ("Toggle" + i).isOn));
+			Assert.False (Player.Program.Find ("LevelGroup0").activeSelf);
 
 			Start.Edit (save, "common", "currectLevelID", "int:16");
 			Start.InProcess (Start.ToMain + "call MainUI.StartGame; wait 0.1; drag LevelGroups 300; wait 0.2", save);

@@ -21,22 +21,25 @@ namespace Tests
 			basics.cubeA = new GameObject ("cubeA").transform;
 			basics.cubeB = new GameObject ("cubeB").transform;
 			var target = new GameObject ("target").transform;
+			// Away from the origin, so that a relative move and an absolute one end apart.
+			basics.cubeA.position = basics.cubeB.position = new Vector3 (1, 1, 0);
+			target.position = new Vector3 (1, -1, 0);
 			new GameObject ("sequences").AddComponent<Sequences> ().target = target;
 
 			Start.Frames (1);
-			Near (-2, basics.cubeA.position.x);
-			Near (2, basics.cubeB.position.y);
+			Near (-1, basics.cubeA.position.x);
+			Near (3, basics.cubeB.position.y);
 			Start.Frames (1);
 			Near (2, target.position.y);
-			Near (4, target.position.x);
+			Near (5, target.position.x);
 			Near (135, target.eulerAngles.y);
 			Near (0.2f, target.localScale.y);
-			Near (0, basics.cubeA.position.y);
-			Near (0, basics.cubeB.position.x);
+			Near (1, basics.cubeA.position.y);
+			Near (1, basics.cubeB.position.x);
 			Start.Frames (6);
 			// Four yoyo loops end where the sequence began.
-			Near (0, target.position.x);
-			Near (0, target.position.y);
+			Near (1, target.position.x);
+			Near (-1, target.position.y);
 			Near (1, target.localScale.y);
 		}
 

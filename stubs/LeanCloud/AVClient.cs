@@ -124,7 +124,7 @@ namespace LeanCloud
 			Store.Records.FirstOrDefault(r => r.ClassName == Store.UserClass && r.Data.TryGetValue("username", out var n) && (n as string) == name);
 	}
 
-	// Immutable: every call gives a new query. Numbers compare as doubles; "updatedAt"/"updateAt" is the save order.
+	// Immutable: every call gives a new query. Numbers compare as doubles; "updatedAt" is the save order.
 	public class AVQuery<T> where T : AVObject
 	{
 		readonly string className, orderKey;
@@ -175,7 +175,7 @@ namespace LeanCloud
 		static object Field(Record r, string key)
 		{
 			if (key == "objectId") return r.ObjectId;
-			if (key == "updatedAt" || key == "updateAt") return r.Clock;
+			if (key == "updatedAt") return r.Clock;
 			return r.Data.TryGetValue(key, out var v) ? v : null;
 		}
 

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's UI and event system (UnityEngine.UI, UnityEngine.EventSystems):
-// graphics, buttons, toggles, sliders and the pointer interfaces; the player delivers the pointer events.
+// graphics, buttons, toggles and their groups, sliders and the pointer interfaces; the player delivers the pointer events.
+using System.Collections.Generic;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -58,15 +59,35 @@ namespace UnityEngine.UI
 		public class ToggleEvent : UnityEvent<bool> { }
 		public ToggleEvent onValueChanged = new ToggleEvent();
 		bool on = true;
+		ToggleGroup inGroup;
+		public ToggleGroup group
+		{
+			get => inGroup;
+			set { inGroup?.toggles.Remove(this); inGroup = value; inGroup?.toggles.Add(this); }
+		}
 		public bool isOn
 		{
 			get => on;
-			set { if (on == value) return; on = value; onValueChanged.Invoke(value); }
+			set
+			{
+				if (on == value) return;
+				on = value;
+				// A toggle switched on switches the others of its group off.
+				if (value && inGroup != null)
+					foreach (var other in inGroup.toggles.ToArray())
+						if (other != this) other.isOn = false;
+				onValueChanged.Invoke(value);
+			}
 		}
 		public void OnPointerClick(PointerEventData eventData)
 		{
 			if (interactable && isActiveAndEnabled) isOn = !isOn;
 		}
+	}
+
+	public class ToggleGroup : MonoBehaviour
+	{
+		internal readonly List<Toggle> toggles = new List<Toggle>();
 	}
 
 	public class Slider : Selectable
