@@ -84,8 +84,12 @@ namespace Player
 				});
 				break;
 			case "key":
-				EngineHost.PressKey ((KeyCode)Enum.Parse (typeof(KeyCode), args [0], true));
-				Frames (0);
+				// A key held SECONDS (one frame where none are given) is down in each of those frames.
+				var key = (KeyCode)Enum.Parse (typeof(KeyCode), args [0], true);
+				for (int i = 0; i < Math.Max (1, (int)Math.Round ((args.Length > 1 ? Number (args [1]) : 0) / FrameTime)); i++) {
+					EngineHost.PressKey (key);
+					Frames (0);
+				}
 				break;
 			case "touch":
 				Touch (args [0], args.Length > 1 ? args [1] : null);

@@ -21,7 +21,7 @@ namespace UnityEngine
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static readonly List<Pending> invokes = new List<Pending>();
 		internal static readonly List<Pending> destroys = new List<Pending>();
-		internal static readonly HashSet<KeyCode> keysNow = new HashSet<KeyCode>(), keysNext = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> keysNow = new HashSet<KeyCode>(), keysNext = new HashSet<KeyCode>(), keysBefore = new HashSet<KeyCode>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		internal static readonly Dictionary<string, Object> resources = new Dictionary<string, Object>();
 		internal static string loadedLevel = "", pendingLoad;
@@ -37,7 +37,7 @@ namespace UnityEngine
 		{
 			foreach (var go in objects) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
 			objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear();
-			keysNow.Clear(); keysNext.Clear();
+			keysNow.Clear(); keysNext.Clear(); keysBefore.Clear();
 			pendingLoad = null; loadedLevel = ""; QuitRequested = false; building = false; BuildingAssets = false;
 			MousePosition = Vector3.zero;
 			Time.Reset();
@@ -48,6 +48,7 @@ namespace UnityEngine
 		public static void Step(float dt, Action input = null)
 		{
 			Time.Advance(dt);
+			keysBefore.Clear(); keysBefore.UnionWith(keysNow);
 			keysNow.Clear(); keysNow.UnionWith(keysNext); keysNext.Clear();
 			var snap = behaviours.ToArray();
 			foreach (var b in snap)

@@ -41,7 +41,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static bool GetKey(KeyCode key) => EngineHost.keysNow.Contains(key);
-		public static bool GetKeyDown(KeyCode key) => EngineHost.keysNow.Contains(key);
+		public static bool GetKeyDown(KeyCode key) => EngineHost.keysNow.Contains(key) && !EngineHost.keysBefore.Contains(key);
 		public static Vector3 mousePosition => EngineHost.MousePosition;
 	}
 
