@@ -29,7 +29,7 @@ public class LeaderboardUI : MonoSingleton<LeaderboardUI>
 				.FindAsync().ContinueWith(t =>
 		                        {
 			// 类型为 IEnumerable<AVUser>
-			if(t.IsCompleted){
+			if(!t.IsFaulted && !t.IsCanceled){
 				avUserArry = t.Result;
 				Loom.QueueOnMainThread(() => {
 					LoadingManager.Instance.LoadStop();
@@ -56,6 +56,11 @@ public class LeaderboardUI : MonoSingleton<LeaderboardUI>
 
 	void GetRank1(){
 		//第一次查询：获取大于自己的对象个数
+		// No user is signed in where the login and the registration failed.
+		if(LeanCloud.AVUser.CurrentUser == null){
+			LoadingManager.Instance.LoadError();
+			return;
+		}
 		LeanCloud.AVUser.Query.WhereGreaterThan("score",LeanCloud.AVUser.CurrentUser.Get<int>("score"))
 			.FindAsync().ContinueWith(t =>
 		                        {
@@ -79,7 +84,7 @@ public class LeaderboardUI : MonoSingleton<LeaderboardUI>
 				.OrderBy("updatedAt")
 				.FindAsync().ContinueWith(t =>
 		                          {
-			if(t.IsCompleted){
+			if(!t.IsFaulted && !t.IsCanceled){
 				var _avUserArry = t.Result;
 				for(int i=0;i<_avUserArry.Count();i++){
 					if(LeanCloud.AVUser.CurrentUser.Username == _avUserArry.ElementAt(i).Username){

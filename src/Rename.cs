@@ -31,6 +31,11 @@ public class Rename : MonoBehaviour
 	void UpdatePlayerName(string name){
 		//更新Leancloud
 		LeanCloud.AVUser _avUser = LeanCloud.AVUser.CurrentUser;
+		// No user is signed in where the login and the registration failed.
+		if (_avUser == null) {
+			Debug.Log ("更新名称失败!");
+			return;
+		}
 		_avUser["playerName"] = name;
 		_avUser.SaveAsync().ContinueWith(t => {
 			if (t.IsFaulted || t.IsCanceled) {

@@ -7,7 +7,7 @@ using LeanCloud;
 public class UserManager : MonoSingleton<UserManager>
 {
 	/******
-	 * 还原用户名密码是设备唯一id,[username除0-9之外需要使用英文大小写英文开头],以用于全平台支持.
+	 * 还原用户名是设备唯一id,密码在首次建立用户时随机生成,[username除0-9之外需要使用英文大小写英文开头],以用于全平台支持.
 	 */
 	private string username;//手机有手机ID,web有web的ID.
 	private string password;
@@ -30,7 +30,7 @@ public class UserManager : MonoSingleton<UserManager>
 		//判断user中的username是否为""
 		if(date["username"].ToString() == string.Empty){
 			date["username"] = SystemInfo.deviceUniqueIdentifier;
-			date["password"] = SystemInfo.deviceUniqueIdentifier;
+			date["password"] = System.Guid.NewGuid ().ToString ("N");
 			DateBase.db.Update<DateBase.Date>("dates",date);
 		}
 		username = date["username"].ToString();
@@ -87,6 +87,11 @@ public class UserManager : MonoSingleton<UserManager>
 	public void UpdateUserScore(int score){
 		//更新自己分数
 		var currentUser = LeanCloud.AVUser.CurrentUser;
+		// No user is signed in where the login and the registration failed.
+		if(currentUser == null){
+			Debug.Log("更新分数失败!");
+			return;
+		}
 		currentUser["score"] = score;
 		currentUser.SaveAsync().ContinueWith(t => {
 			if(t.IsFaulted||t.IsCanceled){

@@ -42,6 +42,7 @@ namespace Tests
 			Assert.True (output.IndexOf ("登录失败!进行用户注册.") < registered && registered > 0, output);
 			Assert.Contains ("登录成功!", output.Substring (registered));
 			Assert.Matches ("record user: username [a-z0-9]+, password", output);
+			Assert.DoesNotMatch (@"username ([a-z0-9]+), password \1\b", output);
 		}
 
 		[Fact]
@@ -61,6 +62,16 @@ namespace Tests
 			output = Start.Play (ToLeaderboard + "show", save, Data (@"{""username"":""me"",""password"":""m"",""playerName"":""Me"",""score"":100},
 				{""username"":""eve"",""password"":""e"",""playerName"":""Eve"",""score"":100}," + Players));
 			Assert.Contains ("Canvas/UserSelf/name: Me\nCanvas/UserSelf/score: 100\nCanvas/UserSelf/rank: 4", output);
+
+			// Where the login and the registration fail, no user is signed in: the top list still
+			// shows, and the player's own row fails as a lost connection does.
+			save = Save (100);
+			Start.Edit (save, "user", "username", "string:me");
+			Start.Edit (save, "user", "password", "string:x");
+			output = Start.Play (ToLeaderboard + "show; type UserNewName Zed; call Rename.SubmitPlayerName; wait 0.2", save, Data (@"{""username"":""me"",""password"":""m"",""playerName"":""Me"",""score"":100}," + Players));
+			Assert.Contains ("Rank1/name: Ann", output);
+			Assert.Contains ("Tips(Clone)/bg/Text: 网络加载失败,请重试!", output);
+			Assert.DoesNotContain ("Exception", output.Substring (output.IndexOf ("scene: Leaderboard")));
 
 			string offline = Start.Play (ToLeaderboard + "show", Save (100), Data (), offline: true);
 			Assert.Contains ("scene: LevelChoose", offline);
