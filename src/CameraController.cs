@@ -25,7 +25,7 @@ public class CameraController : MonoBehaviour {
 	}
 	
 	void Update(){
-		targetPos = new Vector3( offset.x , target.position.y , 0 );
+		targetPos = new Vector3( offset.x , target.position.y , -10 );
 		if( target.position.y >= stopValue ){
 			trans.position = Vector3.SmoothDamp(trans.position, targetPos + offset , ref cameraVelocity , smoothTime);
 		}else{

@@ -736,7 +736,7 @@ itemLevels["45_stars4"] = false;
                 };
 
                 item_complete30["state"] = "start";
-                item_complete30["maxValue"] = 15;
+                item_complete30["maxValue"] = 30;
                 item_complete30["value"] = 0;
                 item_complete30["rewardType"] = "gem";
                 item_complete30["rewardValue"] = 50;
@@ -752,7 +752,7 @@ itemLevels["45_stars4"] = false;
                 };
 
                 item_complete45["state"] = "start";
-                item_complete45["maxValue"] = 15;
+                item_complete45["maxValue"] = 45;
                 item_complete45["value"] = 0;
                 item_complete45["rewardType"] = "gem";
                 item_complete45["rewardValue"] = 50;

@@ -9,7 +9,7 @@ public class InputEscape : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if( Input.GetKey(KeyCode.Escape) ){
+		if( Input.GetKeyDown(KeyCode.Escape) ){
 			switch (Application.loadedLevelName) {
 			case "Main":
 				MonoSingleton<MainManager>.Instance.theMainUI.OpenQuitGamePanel();

@@ -131,6 +131,10 @@ public class MonsterController : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D col){
 		switch (col.tag) {
 		case "heroAttack" :
+			// A dead monster stays until it is destroyed; its kill is counted once.
+			if( Life <= 0 ){
+				break;
+			}
 			Life--;
 			if( Life <= 0 ){
 				Dead();
@@ -169,6 +173,8 @@ public class MonsterController : MonoBehaviour {
 		theDate["value"] = (int)theDate["value"] + 1;
 		if( (int)theDate["value"] >= (int)theDate["maxValue"] && theDate["state"].ToString() == "start" ){
 			theDate["state"] = "complete";
+			// Read afresh: the record may have changed since Start.
+			theCommon = DateBase.db.SelectKey<DateBase.Date>("dates","common");
 			theCommon["score"] = (int)theCommon["score"] + 100;
 			DateBase.db.Update<DateBase.Date>("dates",theCommon);
 		}

@@ -614,7 +614,9 @@ public class PlayerController : MonoBehaviour
 
     void AddScore()
     {
-        // Each completed achievement adds a flat 100 to the shared score and saves it at once.
+        // Each completed achievement adds a flat 100 to the shared score and saves it at once, read
+        // afresh since the record may have changed since Start.
+        theCommon = DateBase.db.SelectKey<DateBase.Date>("dates", "common");
         theCommon["score"] = (int)theCommon["score"] + 100;
         DateBase.db.Update("dates", theCommon);
     }

@@ -61,6 +61,7 @@ namespace Tests
 			Level (1, then: "wait 1");
 			Assert.Equal ("点击屏幕开始", Text ("TipText"));
 			Near (Hero.position.y - 2, Camera.main.transform.position.y, 0.2f);
+			Near (-10, Camera.main.transform.position.z);
 		}
 
 		[Fact]
@@ -126,18 +127,27 @@ namespace Tests
 		[Fact]
 		public void AttacksBreakBoxesAndStunThenKillMonsters ()
 		{
-			string output = Level (14, then: "click Input; call HeroAnimationEvent.Attack; touch box heroAttack; record achievement_brokenBox01");
+			// Each achievement that completes adds its 100 to the score the others saved.
+			string save = Start.PastStory ();
+			Start.Edit (save, "achievement_brokenBox01", "value", "int:999");
+			Start.Edit (save, "achievement_killMonster01", "value", "int:49");
+			Start.Edit (save, "achievement_die1000", "value", "int:999");
+			string output = Level (14, save, "click Input; call HeroAnimationEvent.Attack; touch box heroAttack; record achievement_brokenBox01");
 			Assert.True (Exists ("effect_other_broken(Clone)"));
-			Assert.Contains ("value 1,", output);
+			Assert.Contains ("state complete, maxValue 1000, value 1000,", output);
 			output = Start.InProcessMore ("call HeroAnimationEvent.Attack; touch monster heroAttack");
 			var monster = EngineHost.Objects.Select (o => o.GetComponent<MonsterController> ()).First (m => m != null && m.Life == 1);
 			Assert.Equal (MonsterController.State.Stun, monster.theState);
 			Assert.True (monster.GetComponent<Collider2D> ().isTrigger);
-			output = Start.InProcessMore ("wait 2.1; call HeroAnimationEvent.Attack; touch monster heroAttack; record achievement_killMonster01");
+			output = Start.InProcessMore ("wait 2.1; call HeroAnimationEvent.Attack; touch monster heroAttack; record common");
 			Assert.Equal (0, monster.Life);
-			Assert.Contains ("record achievement_killMonster01: state start, maxValue 50, value 1", output);
+			Assert.Contains ("score 200,", output);
+			// A dead monster hit again before it goes is not killed twice.
+			output = Start.InProcessMore ("call HeroAnimationEvent.Attack; touch monster heroAttack; record achievement_killMonster01");
+			Assert.Contains ("record achievement_killMonster01: state complete, maxValue 50, value 50,", output);
 			Start.Frames (4.1f);
 			Assert.True (monster == null);
+			Assert.Contains ("score 300,", Start.InProcessMore ("touch trap; record common"));
 		}
 
 		[Fact]

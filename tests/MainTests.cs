@@ -82,8 +82,10 @@ namespace Tests
 		[Fact]
 		public void EscapeGoesBackFromEveryScreenAndPausesALevel ()
 		{
-			string output = Start.Play (Start.ToLevelChoose + "call LevelChooseUI.OpenShop; wait 0.1; key Escape; wait 0.1; call LevelChooseUI.OpenAchievement; wait 0.1; key Escape; wait 0.1; call LevelChooseUI.LoadLeaderboard; wait 0.1; key Escape; wait 0.1; call LevelChooseUI.StartGame 1; wait 0.1; key Escape; show");
+			// A key stays down for some frames; it goes back one screen, not two.
+			string output = Start.Play (Start.ToLevelChoose + "call LevelChooseUI.OpenShop; wait 0.1; key Escape 0.2; wait 0.1; show; call LevelChooseUI.OpenAchievement; wait 0.1; key Escape; wait 0.1; call LevelChooseUI.LoadLeaderboard; wait 0.1; key Escape; wait 0.1; call LevelChooseUI.StartGame 1; wait 0.1; key Escape; show");
 			Assert.DoesNotContain ("error: ", output);
+			Assert.Contains ("scene: LevelChoose", output);
 			Assert.Contains ("Canvas/PausePanel/Text", output);
 		}
 

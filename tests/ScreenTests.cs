@@ -134,6 +134,8 @@ namespace Tests
 			Start.InProcess (Start.ToMain + "call MainUI.StartGame; wait 0.1; call LevelChooseUI.OpenAchievement; wait 0.1", save);
 			Assert.True (Active ("killMonster01/getBtn"));
 			Assert.False (Active ("die1000/getBtn"));
+			Assert.Equal ("0/30", Start.Get<Text> ("complete30/progress/Text").text);
+			Assert.Equal ("0/45", Start.Get<Text> ("complete45/progress/Text").text);
 			string output = Start.InProcess (Start.ToMain + "call MainUI.StartGame; wait 0.1; call LevelChooseUI.OpenAchievement; wait 0.1; click killMonster01/getBtn; click ktplay/getBtn; wait 0.1; record common; record achievement_killMonster01", save);
 			Assert.Contains ("life 2, gold 0, gem 30", output);
 			Assert.Contains ("record achievement_killMonster01: state end", output);
