@@ -86,7 +86,7 @@ namespace Player
 			case "key":
 				// A key held SECONDS (one frame where none are given) is down in each of those frames.
 				var key = (KeyCode)Enum.Parse (typeof(KeyCode), args [0], true);
-				for (int i = 0; i < Math.Max (1, (int)Math.Round ((args.Length > 1 ? Number (args [1]) : 0) / FrameTime)); i++) {
+				for (int i = FrameCount (args.Length > 1 ? Number (args [1]) : 0); i > 0; i--) {
 					EngineHost.PressKey (key);
 					Frames (0);
 				}
@@ -114,12 +114,18 @@ namespace Player
 			return float.Parse (text, CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>How many frames that many seconds take, at least one.</summary>
+		static int FrameCount (float seconds)
+		{
+			return Math.Max (1, (int)Math.Round (seconds / FrameTime));
+		}
+
 		/// <summary>Runs the frames of that many seconds, at least one, paced as a player's
 		/// 60 frames a second, so that work the scripts hand to other threads keeps up; the
 		/// input comes in the first frame, as input events do.</summary>
 		static void Frames (float seconds, Action input = null)
 		{
-			int count = Math.Max (1, (int)Math.Round (seconds / FrameTime));
+			int count = FrameCount (seconds);
 			var clock = Stopwatch.StartNew ();
 			for (int i = 0; i < count && !EngineHost.QuitRequested; i++) {
 				EngineHost.Step (FrameTime, i == 0 ? input : null);
