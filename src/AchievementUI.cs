@@ -32,7 +32,7 @@ public class AchievementUI : MonoBehaviour {
 		for (int i = 0; i < Achievements.Length; i++) {
 			// The record key is "achievement_" plus the object's name, so scene object names must
 			// match stored keys.
-			DateBase.Date achievementDate = DateBase.db.SelectKey<DateBase.Date> ("dates", new object[]{ "achievement_"+Achievements[i].name });
+			DateBase.Date achievementDate = DateBase.db.SelectKey<DateBase.Date> ("dates", "achievement_"+Achievements[i].name);
 			Transform reward = Achievements [i].Find ("slot").Find("reward");
 			Text number = reward.Find ("Text").GetComponent<Text> ();
 			Slider progress = Achievements [i].Find ("progress").GetComponent<Slider> ();
@@ -69,20 +69,20 @@ public class AchievementUI : MonoBehaviour {
 		}
 	}
 	public void GetReward(string name){
-		DateBase.Date achievementDate = DateBase.db.SelectKey<DateBase.Date> ("dates", new object[]{ "achievement_"+name });
+		DateBase.Date achievementDate = DateBase.db.SelectKey<DateBase.Date> ("dates", "achievement_"+name);
 		// State is saved as end before the reward is added, so the record counts as claimed even
 		// when rewardType is unknown.
 		achievementDate ["state"] = "end";
-		DateBase.db.Update<DateBase.Date> ("dates", new DateBase.Date[]{ achievementDate });	
-		DateBase.Date commonDate = DateBase.db.SelectKey<DateBase.Date>("dates",new object[] { "common" });
+		DateBase.db.Update<DateBase.Date> ("dates", achievementDate);	
+		DateBase.Date commonDate = DateBase.db.SelectKey<DateBase.Date>("dates","common");
 		switch (achievementDate ["rewardType"].ToString ()) {
 		case "life":
 			commonDate ["life"] = (int)commonDate ["life"] + (int)achievementDate ["rewardValue"];
-			DateBase.db.Update<DateBase.Date>("dates",new DateBase.Date[] { commonDate});
+			DateBase.db.Update<DateBase.Date>("dates",commonDate);
 			break;
 		case "gem":
 			commonDate ["gem"] = (int)commonDate ["gem"] + (int)achievementDate ["rewardValue"];
-			DateBase.db.Update<DateBase.Date>("dates",new DateBase.Date[] { commonDate});
+			DateBase.db.Update<DateBase.Date>("dates",commonDate);
 			break;
 		default:
 			Debug.LogError ("Wrong RewardType!");

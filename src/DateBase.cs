@@ -65,7 +65,7 @@ public class DateBase : MonoBehaviour
             var conf = server.GetConfig();
 
             //数据库所有表的主键值都为ID，类型为string
-            conf.EnsureTable<Date>("dates", new string[] { "ID" });
+            conf.EnsureTable<Date>("dates", "ID");
             // Tables must be declared on the config before Open; declaring "dates" after Open
             // would leave the inserts below without a table.
             server.MinConfig();

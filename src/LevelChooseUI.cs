@@ -34,9 +34,9 @@ public class LevelChooseUI : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		//获取需要用到的数据表
-		theCommon = DateBase.db.SelectKey<Date> ("dates", new object[]{"common"});
-		theLevels = DateBase.db.SelectKey<Date>("dates",new object[]{"levels"});
-		theLevelGroup = DateBase.db.SelectKey<Date>("dates",new object[]{"levelGroup"});
+		theCommon = DateBase.db.SelectKey<Date> ("dates", "common");
+		theLevels = DateBase.db.SelectKey<Date>("dates","levels");
+		theLevelGroup = DateBase.db.SelectKey<Date>("dates","levelGroup");
 		effect_ui_unlockLevel = Resources.Load ("effect/ui/effect_ui_unlockLevel",typeof(GameObject)) as GameObject;
 		InitTips ();
 
@@ -56,12 +56,12 @@ public class LevelChooseUI : MonoBehaviour {
 		for(int i = 0;i < LevelsBtn.Length;i++){
 			// Level keys are one-based, chapter keys below are zero-based.
 			theLevels [i + 1 + "_isUnlock"] = true;
-			DateBase.db.Update<Date> ("dates", new Date[]{ theLevels });
+			DateBase.db.Update<Date> ("dates", theLevels);
 		}
 		//解锁所有关卡组
 		for(int i = 0;i < LevelGroup.Length;i++){
 			theLevelGroup[i+"_isUnlock"] = true;
-			DateBase.db.Update<Date> ("dates",new Date[]{theLevelGroup});
+			DateBase.db.Update<Date> ("dates",theLevelGroup);
 		}
 	}
 	#endregion
@@ -206,7 +206,7 @@ public class LevelChooseUI : MonoBehaviour {
 		}else{
 			// Reloads the common record from the database instead of using the cached one, then
 			// pushes its score before opening the leaderboard.
-			Date common = DateBase.db.SelectKey<Date>("dates",new object[]{"common"});
+			Date common = DateBase.db.SelectKey<Date>("dates","common");
 			int playerScore = (int)common["score"];
 			MonoSingleton<UserManager>.Instance.UpdateUserScore(playerScore);
 			//唤醒排行榜界面
@@ -302,7 +302,7 @@ public class LevelChooseUI : MonoBehaviour {
 		for (int i = 0; i <= levelGroupID; i++) {
 			theLevelGroup[i+"_isUnlock"] = true;
 		}
-		DateBase.db.Update<Date> ("dates",new Date[]{theLevelGroup});
+		DateBase.db.Update<Date> ("dates",theLevelGroup);
 		RefreshGem ();
 		HideTips ();
 		RefreshLevelGroup ();
@@ -311,7 +311,7 @@ public class LevelChooseUI : MonoBehaviour {
 
 	#region 成就数据更新：收集所有金币
 	private void AchievementGetAllGold(){
-		Date theAchievement = DateBase.db.SelectKey<Date>("dates", new object[]{"achievement_getAllGold"});
+		Date theAchievement = DateBase.db.SelectKey<Date>("dates", "achievement_getAllGold");
 		theAchievement["value"] = goldCount;
 		if((int)theAchievement["value"] >= (int)theAchievement["maxValue"]){
 			// The state check makes the reward one-time: once an achievement is "complete",
@@ -322,13 +322,13 @@ public class LevelChooseUI : MonoBehaviour {
 				AddScore();
 			}
 		}
-		DateBase.db.Update<Date>("dates",new Date[]{theAchievement});
+		DateBase.db.Update<Date>("dates",theAchievement);
 	}
 	#endregion
 
 	#region 成就更新：任意时间拿到4颗星
 	private void AchievementGetAllTimeStar(){
-		Date theAchievement = DateBase.db.SelectKey<Date>("dates",new object[]{"achievement_getAllTimeStars"});
+		Date theAchievement = DateBase.db.SelectKey<Date>("dates","achievement_getAllTimeStars");
 		theAchievement["value"] = star4Count;
 		if((int)theAchievement["value"] >= (int)theAchievement["maxValue"]){
 			if(theAchievement["state"].ToString() == "start"){
@@ -336,13 +336,13 @@ public class LevelChooseUI : MonoBehaviour {
 				AddScore();
 			}
 		}
-		DateBase.db.Update<Date>("dates",new Date[]{theAchievement});
+		DateBase.db.Update<Date>("dates",theAchievement);
 	}
 	#endregion
 
 	#region 成就数据更新：完成 所有关卡
 	private void AchievementGetAllStars(){
-		Date theAchievement = DateBase.db.SelectKey<Date>("dates", new object[]{"achievement_getAllStars"});
+		Date theAchievement = DateBase.db.SelectKey<Date>("dates", "achievement_getAllStars");
 		theAchievement ["value"] = starCount;
 		if((int)theAchievement["value"] >= (int)theAchievement["maxValue"]){
 			if(theAchievement["state"].ToString() == "start"){
@@ -350,7 +350,7 @@ public class LevelChooseUI : MonoBehaviour {
 				AddScore();
 			}
 		}
-		DateBase.db.Update<Date>("dates",new Date[]{theAchievement});
+		DateBase.db.Update<Date>("dates",theAchievement);
 	}
 	#endregion
 
@@ -359,7 +359,7 @@ public class LevelChooseUI : MonoBehaviour {
 		// Each newly completed achievement adds 100; the common record loaded in Start is updated
 		// and saved in full.
 		theCommon ["score"] = (int)theCommon ["score"] + 100;
-		DateBase.db.Update<Date> ("dates",new Date[]{theCommon});
+		DateBase.db.Update<Date> ("dates",theCommon);
 	}
 	#endregion
 }

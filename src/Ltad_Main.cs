@@ -12,7 +12,7 @@ public class Ltad_Main : MonoBehaviour {
 
 	void ShowGameStartAD()
 	{
-		DateBase.Date analyticsDate = DateBase.db.SelectKey<DateBase.Date>("dates",new object[] { "analytics" });
+		DateBase.Date analyticsDate = DateBase.db.SelectKey<DateBase.Date>("dates","analytics");
 			int enterGameTimes = (int)analyticsDate["enterGameTimes"];
 			// The count is read before incrementing, so the first launch (0) shows no ad and every
 			// later launch does.
@@ -22,7 +22,7 @@ public class Ltad_Main : MonoBehaviour {
 			}
 		enterGameTimes++;
 		analyticsDate["enterGameTimes"] = enterGameTimes;
-		DateBase.db.Update<DateBase.Date>("dates",new DateBase.Date[] { analyticsDate});
+		DateBase.db.Update<DateBase.Date>("dates",analyticsDate);
 	}
 	public void ShowQuitGameAD()
 	{

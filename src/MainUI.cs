@@ -22,14 +22,14 @@ public class MainUI : MonoBehaviour
     /// </summary>
     public void StartGame()
     {
-        DateBase.Date date = DateBase.db.SelectKey<DateBase.Date>("dates", new object[] { "common" });
+        DateBase.Date date = DateBase.db.SelectKey<DateBase.Date>("dates", "common");
 
         // The flag is cleared and written back before loading, so the story plays only on the
         // first start.
         if ((bool)date["isFirstPlay"])
         {
             date["isFirstPlay"] = false;
-            DateBase.db.Update<DateBase.Date>("dates", new DateBase.Date[] { date});
+            DateBase.db.Update<DateBase.Date>("dates", date);
 
             Application.LoadLevel("Story");
         }
