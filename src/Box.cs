@@ -39,18 +39,16 @@ public class Box : MonoBehaviour
 			}
 			
 			//成就[打破宝箱]
-			DateBase.Date date;
-			date = DateBase.db.SelectKey<DateBase.Date>("dates", "achievement_brokenBox01");
+			DateBase.Date date = DateBase.db.SelectKey<DateBase.Date>("dates", "achievement_brokenBox01");
 			date["value"] = (int)date["value"] + 1;
 			if ((int)date["value"] >= (int)date["maxValue"] && date["state"].ToString() == "start") {
 				date["state"] = "complete";
 				//领取成就积分
-				DateBase.Date date2;
-				date2 = DateBase.db.SelectKey<DateBase.Date> ("dates", "common");
+				DateBase.Date commonDate = DateBase.db.SelectKey<DateBase.Date> ("dates", "common");
 				//增加积分
-				date2["score"] = (int)date2["score"] + 100;
+				commonDate["score"] = (int)commonDate["score"] + 100;
 				//更新数据
-				DateBase.db.Update<DateBase.Date> ("dates", date2);
+				DateBase.db.Update<DateBase.Date> ("dates", commonDate);
 			}
 			DateBase.db.Update<DateBase.Date>("dates", date);
 			break;

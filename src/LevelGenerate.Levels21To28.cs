@@ -76,7 +76,7 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateHero(new Vector2(-4f, 0f), true);
         // Here this is the ground row plus 6.5: -30 + 6.5 = -23.5. Stages 022 to 027 keep the same
         // offset from their FloorGround y.
-        this.CameraStopFollowValue = -23.5f;
+        CameraStopFollowValue = -23.5f;
     }
 
     /// <summary>
@@ -143,7 +143,7 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateDoorStartAndEnd(new Vector2(-3f, 0f), new Vector2(4f, -30f));
         GenerateHero(new Vector2(-3f, 0f), true);
         // -30 + 6.5 = -23.5, the same offset as in level 021.
-        this.CameraStopFollowValue = -23.5f;
+        CameraStopFollowValue = -23.5f;
     }
 
     /// <summary>
@@ -186,7 +186,7 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateDoorStartAndEnd(new Vector2(0f, 0f), new Vector2(-6f, -12f));
         GenerateHero(new Vector2(0f, 0f), false);
         // -12 + 6.5 = -5.5.
-        this.CameraStopFollowValue = -5.5f;
+        CameraStopFollowValue = -5.5f;
     }
 
     /// <summary>
@@ -250,7 +250,7 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateDoorStartAndEnd(new Vector2(4f, 0f), new Vector2(-4f, 0f));
         GenerateHero(new Vector2(4f, 0f), false);
         // -27 + 6.5 = -20.5.
-        this.CameraStopFollowValue = -20.5f;
+        CameraStopFollowValue = -20.5f;
     }
 
     /// <summary>
@@ -297,7 +297,7 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateDoorStartAndEnd(new Vector2(5f, -15f), new Vector2(-6f, 0f));
         GenerateHero(new Vector2(5f, -15f), false);
         // -15 + 6.5 = -8.5.
-        this.CameraStopFollowValue = -8.5f;
+        CameraStopFollowValue = -8.5f;
     }
 
     /// <summary>
@@ -339,7 +339,7 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateDoorStartAndEnd(new Vector2(6f, 0f), new Vector2(-6f, -15f));
         GenerateHero(new Vector2(6f, 0f), false);
         // -15 + 6.5 = -8.5.
-        this.CameraStopFollowValue = -8.5f;
+        CameraStopFollowValue = -8.5f;
     }
 
     /// <summary>
@@ -387,7 +387,7 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateDoorStartAndEnd(new Vector2(-4f, -18f), new Vector2(6f, 0f));
         GenerateHero(new Vector2(-4f, -18f), true);
         // -21 + 6.5 = -14.5.
-        this.CameraStopFollowValue = -14.5f;
+        CameraStopFollowValue = -14.5f;
     }
 
     /// <summary>
@@ -434,6 +434,6 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateDoorStartAndEnd(new Vector2(0f, 0f), new Vector2(6f, -6f));
         GenerateHero(new Vector2(0f, 0f), true);
         // This one is ground -15 + 7.5, not the 6.5 offset used by the other stages.
-        this.CameraStopFollowValue = -7.5f;
+        CameraStopFollowValue = -7.5f;
     }
 }

@@ -94,7 +94,7 @@ public class MonsterController : MonoBehaviour {
 	}
 	
 	public bool IsGround(){
-		return Physics2D.Linecast(trans.position,v_ground.position,1 << LayerMask.NameToLayer("Floor"));;
+		return Physics2D.Linecast(trans.position,v_ground.position,1 << LayerMask.NameToLayer("Floor"));
 	}
 	
 	void OnCollisionEnter2D(Collision2D col){
