@@ -46,10 +46,10 @@ public partial class LevelGenerate : MonoBehaviour
 		// GenerateHero position below.
 		GenerateDoorStartAndEnd (new Vector2 (6, 0), new Vector2 (0, -12));
 
-		GeneratezZhuangShi (new Vector2 (-2f, 0f), 2);
-		GeneratezZhuangShi (new Vector2 (-7.3f,2.2f), 3);
-		GeneratezZhuangShi (new Vector2 (6.25f,-3.4f), 9);
-		GeneratezZhuangShi (new Vector2 (7.4f,-6.9f), 4);
+		GenerateZhuangShi (new Vector2 (-2f, 0f), 2);
+		GenerateZhuangShi (new Vector2 (-7.3f,2.2f), 3);
+		GenerateZhuangShi (new Vector2 (6.25f,-3.4f), 9);
+		GenerateZhuangShi (new Vector2 (7.4f,-6.9f), 4);
 
 		// The hero position matches the start door passed above. The bool differs between levels
 		// alongside the start side, so keep it paired with the door when moving the start.
@@ -95,11 +95,11 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateBox (new Vector2 (2, -15), 1, true, false);
 		GenerateGold (new Vector2 (1, -18), 1, 4);
 
-		GeneratezZhuangShi (new Vector2 (5.6f, 1.8f), 10);
-		GeneratezZhuangShi (new Vector2 (-0.3f, -0.8f), 13);
-		GeneratezZhuangShi (new Vector2 (-7f, 0f), 1);
-		GeneratezZhuangShi (new Vector2 (5.2f, -8.8f), 2);
-		GeneratezZhuangShi (new Vector2 (-6f, -10f), 5);
+		GenerateZhuangShi (new Vector2 (5.6f, 1.8f), 10);
+		GenerateZhuangShi (new Vector2 (-0.3f, -0.8f), 13);
+		GenerateZhuangShi (new Vector2 (-7f, 0f), 1);
+		GenerateZhuangShi (new Vector2 (5.2f, -8.8f), 2);
+		GenerateZhuangShi (new Vector2 (-6f, -10f), 5);
 
 		// Start door and hero share (-4, 0).
 		GenerateDoorStartAndEnd (new Vector2 (-4, 0), new Vector2 (-1, -18));
@@ -144,11 +144,11 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateMonster (new Vector2 (-3, -18), 0);
 		GenerateGold (new Vector2 (2, -21), 1, 2);
 
-		GeneratezZhuangShi (new Vector2 (5.8f, 2f), 7);
-		GeneratezZhuangShi (new Vector2 (7f, -3f), 2);
-		GeneratezZhuangShi (new Vector2 (4.8f, -6.5f), 9);
-		GeneratezZhuangShi (new Vector2 (-6.8f, -10f), 3);
-		GeneratezZhuangShi (new Vector2 (5.8f, -16f), 6);
+		GenerateZhuangShi (new Vector2 (5.8f, 2f), 7);
+		GenerateZhuangShi (new Vector2 (7f, -3f), 2);
+		GenerateZhuangShi (new Vector2 (4.8f, -6.5f), 9);
+		GenerateZhuangShi (new Vector2 (-6.8f, -10f), 3);
+		GenerateZhuangShi (new Vector2 (5.8f, -16f), 6);
 
 		// Start door and hero share (-2, 0).
 		GenerateDoorStartAndEnd (new Vector2 (-2, 0), new Vector2 (-1, -21));
@@ -201,12 +201,12 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateBox (new Vector2 (-2, -21), 1, false, false);
 		GenerateGold (new Vector2 (-1, -21), 1, 2);
 
-		GeneratezZhuangShi (new Vector2 (-6.4f, 0f), 1);
-		GeneratezZhuangShi (new Vector2 (1f, 0.1f), 2);
-		GeneratezZhuangShi (new Vector2 (7.2f, -3.8f), 3);
-		GeneratezZhuangShi (new Vector2 (6.4f, -7f), 5);
-		GeneratezZhuangShi (new Vector2 (-5.8f, -8.5f), 11);
-		GeneratezZhuangShi (new Vector2 (5.5f, -12.8f), 13);
+		GenerateZhuangShi (new Vector2 (-6.4f, 0f), 1);
+		GenerateZhuangShi (new Vector2 (1f, 0.1f), 2);
+		GenerateZhuangShi (new Vector2 (7.2f, -3.8f), 3);
+		GenerateZhuangShi (new Vector2 (6.4f, -7f), 5);
+		GenerateZhuangShi (new Vector2 (-5.8f, -8.5f), 11);
+		GenerateZhuangShi (new Vector2 (5.5f, -12.8f), 13);
 
 		GenerateDoorStartAndEnd (new Vector2 (5, 0), new Vector2 (5, -21));
 
@@ -262,13 +262,13 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateMonster (new Vector2 (2, -21), 0);
 		GenerateGold (new Vector2 (-7, -24), 1, 2);
 
-		GeneratezZhuangShi (new Vector2 (-0.7f, 0.1f), 1);
-		GeneratezZhuangShi (new Vector2 (-6.7f, -2.9f), 2);
-		GeneratezZhuangShi (new Vector2 (-4.7f, -7.4f), 9);
-		GeneratezZhuangShi (new Vector2 (0f, -9f), 1);
-		GeneratezZhuangShi (new Vector2 (7.3f, -13f), 4);
-		GeneratezZhuangShi (new Vector2 (4.5f, -16f), 6);
-		GeneratezZhuangShi (new Vector2 (-6f, -18.9f), 13);
+		GenerateZhuangShi (new Vector2 (-0.7f, 0.1f), 1);
+		GenerateZhuangShi (new Vector2 (-6.7f, -2.9f), 2);
+		GenerateZhuangShi (new Vector2 (-4.7f, -7.4f), 9);
+		GenerateZhuangShi (new Vector2 (0f, -9f), 1);
+		GenerateZhuangShi (new Vector2 (7.3f, -13f), 4);
+		GenerateZhuangShi (new Vector2 (4.5f, -16f), 6);
+		GenerateZhuangShi (new Vector2 (-6f, -18.9f), 13);
 
 		GenerateDoorStartAndEnd (new Vector2 (-4, 0), new Vector2 (5, -24));
 
@@ -326,11 +326,11 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold (new Vector2 (6.1f, -21), 1, 2);
 		GenerateGold (new Vector2 (-2, -24), 1, 3);
 
-		GeneratezZhuangShi (new Vector2 (-6f, 1.8f), 10);
-		GeneratezZhuangShi (new Vector2 (-1.8f, -3f), 2);
-		GeneratezZhuangShi (new Vector2 (-5f, -8.5f), 11);
-		GeneratezZhuangShi (new Vector2 (-1.3f, -15.8f), 13);
-		GeneratezZhuangShi (new Vector2 (-7.1f, -18.7f), 3);
+		GenerateZhuangShi (new Vector2 (-6f, 1.8f), 10);
+		GenerateZhuangShi (new Vector2 (-1.8f, -3f), 2);
+		GenerateZhuangShi (new Vector2 (-5f, -8.5f), 11);
+		GenerateZhuangShi (new Vector2 (-1.3f, -15.8f), 13);
+		GenerateZhuangShi (new Vector2 (-7.1f, -18.7f), 3);
 
 		GenerateDoorStartAndEnd (new Vector2 (5, 0), new Vector2 (3, -24));
 
@@ -386,9 +386,9 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold (new Vector2 (-6, -9), 1, 6);
 		GenerateGold (new Vector2 (0, -12), 1, 3);
 			
-		GeneratezZhuangShi (new Vector2 (-4.8f, 0f), 1);
-		GeneratezZhuangShi (new Vector2 (3.5f, 0f), 2);
-		GeneratezZhuangShi (new Vector2 (5.9f, -9.8f), 13);
+		GenerateZhuangShi (new Vector2 (-4.8f, 0f), 1);
+		GenerateZhuangShi (new Vector2 (3.5f, 0f), 2);
+		GenerateZhuangShi (new Vector2 (5.9f, -9.8f), 13);
 
 		GenerateDoorStartAndEnd (new Vector2 (5, 0), new Vector2 (-5, -12));
 
@@ -432,10 +432,10 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold (new Vector2 (0, -6), 1, 5);
 		GenerateGold (new Vector2 (-1, -9), 1, 5);
 
-		GeneratezZhuangShi (new Vector2 (-6.6f, 0f), 1);
-		GeneratezZhuangShi (new Vector2 (-3.2f, -3), 2);
-		GeneratezZhuangShi (new Vector2 (5.8f, -0.3f), 8);
-		GeneratezZhuangShi (new Vector2 (4.1f, -9.8f), 13);
+		GenerateZhuangShi (new Vector2 (-6.6f, 0f), 1);
+		GenerateZhuangShi (new Vector2 (-3.2f, -3), 2);
+		GenerateZhuangShi (new Vector2 (5.8f, -0.3f), 8);
+		GenerateZhuangShi (new Vector2 (4.1f, -9.8f), 13);
 
 		GenerateDoorStartAndEnd (new Vector2 (-4, 0), new Vector2 (-6, -12));
 
@@ -474,10 +474,10 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold (new Vector2 (0, -9), 1, 3);
 		GenerateFire01Trap (new Vector2 (4, -9), 1, 0.0f, 3.0f);
 
-		GeneratezZhuangShi (new Vector2 (2.8f, 2f), 6);
-		GeneratezZhuangShi (new Vector2 (7.2f, -7f), 4);
-		GeneratezZhuangShi (new Vector2 (-3.8f, -2.7f), 6);
-		GeneratezZhuangShi (new Vector2 (-5.7f, -6f), 1);
+		GenerateZhuangShi (new Vector2 (2.8f, 2f), 6);
+		GenerateZhuangShi (new Vector2 (7.2f, -7f), 4);
+		GenerateZhuangShi (new Vector2 (-3.8f, -2.7f), 6);
+		GenerateZhuangShi (new Vector2 (-5.7f, -6f), 1);
 
 		// Both the start and the exit sit on the ground row at y -12.
 		GenerateDoorStartAndEnd (new Vector2 (-6, -12), new Vector2 (6, -12));
@@ -523,10 +523,10 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold (new Vector2 (-4, -9), 1, 3);
 		GenerateGold (new Vector2 (7, -9), 1, 1);
 
-		GeneratezZhuangShi (new Vector2 (-2.4f, 0f), 2);
-		GeneratezZhuangShi (new Vector2 (-6f, 1.7f), 5);
-		GeneratezZhuangShi (new Vector2 (7.1f, -0.8f), 3);
-		GeneratezZhuangShi (new Vector2 (-2.7f, -9f), 1);
+		GenerateZhuangShi (new Vector2 (-2.4f, 0f), 2);
+		GenerateZhuangShi (new Vector2 (-6f, 1.7f), 5);
+		GenerateZhuangShi (new Vector2 (7.1f, -0.8f), 3);
+		GenerateZhuangShi (new Vector2 (-2.7f, -9f), 1);
 
 		GenerateDoorStartAndEnd (new Vector2 (5, -12), new Vector2 (-6, -6));
 

@@ -44,10 +44,10 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(-7,-6),1,3);
 		GenerateGold(new Vector2(-1f,-9),1,3);
 
-		GeneratezZhuangShi(new Vector2(-2.8f,0),1);
-		GeneratezZhuangShi(new Vector2(4.6f,-1),9);
-		GeneratezZhuangShi(new Vector2(-6.8f,-7.1f),9);
-		GeneratezZhuangShi(new Vector2(3.7f,-6.8f),13);
+		GenerateZhuangShi(new Vector2(-2.8f,0),1);
+		GenerateZhuangShi(new Vector2(4.6f,-1),9);
+		GenerateZhuangShi(new Vector2(-6.8f,-7.1f),9);
+		GenerateZhuangShi(new Vector2(3.7f,-6.8f),13);
 
 		// The start door and the hero's start are the same point, (-4,0). Move both together.
 		GenerateDoorStartAndEnd(new Vector2(-4,0),new Vector2(6,-12));
@@ -128,19 +128,19 @@ public partial class LevelGenerate : MonoBehaviour {
 
 		GenerateGold(new Vector2(-3,-30),1,5);
 
-		GeneratezZhuangShi(new Vector2(6.1f,7.1f),10);
-		GeneratezZhuangShi(new Vector2(-5.1f,0.1f),1);
+		GenerateZhuangShi(new Vector2(6.1f,7.1f),10);
+		GenerateZhuangShi(new Vector2(-5.1f,0.1f),1);
 
-		GeneratezZhuangShi(new Vector2(3.3f,0),2);
-		GeneratezZhuangShi(new Vector2(-7,-4),3);
-		GeneratezZhuangShi(new Vector2(-5.7f,-6.3f),11);
+		GenerateZhuangShi(new Vector2(3.3f,0),2);
+		GenerateZhuangShi(new Vector2(-7,-4),3);
+		GenerateZhuangShi(new Vector2(-5.7f,-6.3f),11);
 
-		GeneratezZhuangShi(new Vector2(-0.8f,-6.8f),13);
-		GeneratezZhuangShi(new Vector2(1.5f,-14.9f),1);
-		GeneratezZhuangShi(new Vector2(-6.2f,-16.5f),5);
+		GenerateZhuangShi(new Vector2(-0.8f,-6.8f),13);
+		GenerateZhuangShi(new Vector2(1.5f,-14.9f),1);
+		GenerateZhuangShi(new Vector2(-6.2f,-16.5f),5);
 
-		GeneratezZhuangShi(new Vector2(-2.3f,-24),2);
-		GeneratezZhuangShi(new Vector2(-6.5f,-25.7f),9);
+		GenerateZhuangShi(new Vector2(-2.3f,-24),2);
+		GenerateZhuangShi(new Vector2(-6.5f,-25.7f),9);
 
 		// The exit is on the -18 row, not on the ground row. Only the start point has to match the
 		// hero.
@@ -214,19 +214,19 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(-6,-24),1,3);
 
 
-		GeneratezZhuangShi(new Vector2(2.6f,0),1);
-		GeneratezZhuangShi(new Vector2(-3.8f,1.8f),7);
-		GeneratezZhuangShi(new Vector2(6.8f,-3),2);
+		GenerateZhuangShi(new Vector2(2.6f,0),1);
+		GenerateZhuangShi(new Vector2(-3.8f,1.8f),7);
+		GenerateZhuangShi(new Vector2(6.8f,-3),2);
 
-		GeneratezZhuangShi(new Vector2(3.3f,-5.5f),11);
-		GeneratezZhuangShi(new Vector2(4.8f,-5.5f),11);
-		GeneratezZhuangShi(new Vector2(6.4f,-5.5f),11);
+		GenerateZhuangShi(new Vector2(3.3f,-5.5f),11);
+		GenerateZhuangShi(new Vector2(4.8f,-5.5f),11);
+		GenerateZhuangShi(new Vector2(6.4f,-5.5f),11);
 
-		GeneratezZhuangShi(new Vector2(5.8f,-11.6f),6);
-		GeneratezZhuangShi(new Vector2(-3.2f,-9),1);
-		GeneratezZhuangShi(new Vector2(-1.2f,-18),2);
+		GenerateZhuangShi(new Vector2(5.8f,-11.6f),6);
+		GenerateZhuangShi(new Vector2(-3.2f,-9),1);
+		GenerateZhuangShi(new Vector2(-1.2f,-18),2);
 
-		GeneratezZhuangShi(new Vector2(4.2f,-23.7f),7);
+		GenerateZhuangShi(new Vector2(4.2f,-23.7f),7);
 
 
 		// The start point (4,0) is repeated in GenerateHero below, and the two must stay equal.
@@ -299,13 +299,13 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(5,-21),1,3);
 
 
-		GeneratezZhuangShi(new Vector2(-0.25f,3),1);
-		GeneratezZhuangShi(new Vector2(7.4f,-0.8f),4);
-		GeneratezZhuangShi(new Vector2(5.8f,-2.6f),5);
+		GenerateZhuangShi(new Vector2(-0.25f,3),1);
+		GenerateZhuangShi(new Vector2(7.4f,-0.8f),4);
+		GenerateZhuangShi(new Vector2(5.8f,-2.6f),5);
 
-		GeneratezZhuangShi(new Vector2(2.6f,-12),2);
-		GeneratezZhuangShi(new Vector2(3,-17.7f),7);
-		GeneratezZhuangShi(new Vector2(-4.3f,-20.9f),1);
+		GenerateZhuangShi(new Vector2(2.6f,-12),2);
+		GenerateZhuangShi(new Vector2(3,-17.7f),7);
+		GenerateZhuangShi(new Vector2(-4.3f,-20.9f),1);
 
 		// -24 + 6.5 sets the camera stop below to -17.5.
 		GenerateDoorStartAndEnd(new Vector2(4,0),new Vector2(0,-24));
@@ -381,10 +381,10 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(3,-24),1,2);
 
 
-		GeneratezZhuangShi(new Vector2(-4f,0),1);
-		GeneratezZhuangShi(new Vector2(6.7f,-5.4f),11);
-		GeneratezZhuangShi(new Vector2(0.7f,-9.9f),13);
-		GeneratezZhuangShi(new Vector2(-4.4f,-18),2);
+		GenerateZhuangShi(new Vector2(-4f,0),1);
+		GenerateZhuangShi(new Vector2(6.7f,-5.4f),11);
+		GenerateZhuangShi(new Vector2(0.7f,-9.9f),13);
+		GenerateZhuangShi(new Vector2(-4.4f,-18),2);
 
 		// The start point is at (-3,0) and the exit at (0,-24), on the ground row.
 		GenerateDoorStartAndEnd(new Vector2(-3,0),new Vector2(0,-24));
@@ -454,14 +454,14 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(2,-24),1,3);
 		GenerateGold(new Vector2(-7,-27),1,2);
 
-		GeneratezZhuangShi(new Vector2(0.7f,0),1);
-		GeneratezZhuangShi(new Vector2(-5.1f,1.8f),7);
-		GeneratezZhuangShi(new Vector2(-6.8f,-5.2f),8);
-		GeneratezZhuangShi(new Vector2(-5.6f,-11.2f),8);
-		GeneratezZhuangShi(new Vector2(2.3f,-15),2);
-		GeneratezZhuangShi(new Vector2(-2.7f,-18),6);
-		GeneratezZhuangShi(new Vector2(6.1f,-20.2f),8);
-		GeneratezZhuangShi(new Vector2(0.6f,-23.9f),1);
+		GenerateZhuangShi(new Vector2(0.7f,0),1);
+		GenerateZhuangShi(new Vector2(-5.1f,1.8f),7);
+		GenerateZhuangShi(new Vector2(-6.8f,-5.2f),8);
+		GenerateZhuangShi(new Vector2(-5.6f,-11.2f),8);
+		GenerateZhuangShi(new Vector2(2.3f,-15),2);
+		GenerateZhuangShi(new Vector2(-2.7f,-18),6);
+		GenerateZhuangShi(new Vector2(6.1f,-20.2f),8);
+		GenerateZhuangShi(new Vector2(0.6f,-23.9f),1);
 
 		// The hero starts at (2,0), and the exit is on the ground row at x = 4.
 		GenerateDoorStartAndEnd(new Vector2(2,0),new Vector2(4,-27));
@@ -538,15 +538,15 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(1,-24),1,2);
 		GenerateGold(new Vector2(5,-27),1,2);
 
-		GeneratezZhuangShi(new Vector2(3.2f,-2.9f),1);
-		GeneratezZhuangShi(new Vector2(-2.2f,3.01f),2);
-		GeneratezZhuangShi(new Vector2(-7,-6.8f),3);
-		GeneratezZhuangShi(new Vector2(0,-5.7f),10);
-		GeneratezZhuangShi(new Vector2(6.7f,-9.8f),13);
-		GeneratezZhuangShi(new Vector2(-6.3f,-13f),6);
-		GeneratezZhuangShi(new Vector2(-0.8f,-15),1);
-		GeneratezZhuangShi(new Vector2(3.7f,-20.3f),11);
-		GeneratezZhuangShi(new Vector2(0.3f,-21),1);
+		GenerateZhuangShi(new Vector2(3.2f,-2.9f),1);
+		GenerateZhuangShi(new Vector2(-2.2f,3.01f),2);
+		GenerateZhuangShi(new Vector2(-7,-6.8f),3);
+		GenerateZhuangShi(new Vector2(0,-5.7f),10);
+		GenerateZhuangShi(new Vector2(6.7f,-9.8f),13);
+		GenerateZhuangShi(new Vector2(-6.3f,-13f),6);
+		GenerateZhuangShi(new Vector2(-0.8f,-15),1);
+		GenerateZhuangShi(new Vector2(3.7f,-20.3f),11);
+		GenerateZhuangShi(new Vector2(0.3f,-21),1);
 
 		// The start point (1,-3) must match the hero's start below.
 		GenerateDoorStartAndEnd(new Vector2(1,-3),new Vector2(-5,-27));

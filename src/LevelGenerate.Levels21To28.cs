@@ -59,17 +59,17 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateGold(new Vector2(0f, -24f), 1, 5);
         GenerateGold(new Vector2(-4f, -27f), 1, 2);
         GenerateGold(new Vector2(-6f, -30f), 1, 3);
-        GeneratezZhuangShi(new Vector2(-4f, 0.1f), 1);
-        GeneratezZhuangShi(new Vector2(2f, 0.7f), 11);
-        GeneratezZhuangShi(new Vector2(3.5f, 0.7f), 11);
-        GeneratezZhuangShi(new Vector2(5f, 0.7f), 11);
-        GeneratezZhuangShi(new Vector2(6.5f, 0.7f), 11);
-        GeneratezZhuangShi(new Vector2(-0.3f, -2.9f), 2);
-        GeneratezZhuangShi(new Vector2(-6f, -12f), 9);
-        GeneratezZhuangShi(new Vector2(3.7f, -15.8f), 13);
-        GeneratezZhuangShi(new Vector2(-7f, -15.8f), 3);
-        GeneratezZhuangShi(new Vector2(-6f, -23f), 7);
-        GeneratezZhuangShi(new Vector2(3.6f, -26.9f), 1);
+        GenerateZhuangShi(new Vector2(-4f, 0.1f), 1);
+        GenerateZhuangShi(new Vector2(2f, 0.7f), 11);
+        GenerateZhuangShi(new Vector2(3.5f, 0.7f), 11);
+        GenerateZhuangShi(new Vector2(5f, 0.7f), 11);
+        GenerateZhuangShi(new Vector2(6.5f, 0.7f), 11);
+        GenerateZhuangShi(new Vector2(-0.3f, -2.9f), 2);
+        GenerateZhuangShi(new Vector2(-6f, -12f), 9);
+        GenerateZhuangShi(new Vector2(3.7f, -15.8f), 13);
+        GenerateZhuangShi(new Vector2(-7f, -15.8f), 3);
+        GenerateZhuangShi(new Vector2(-6f, -23f), 7);
+        GenerateZhuangShi(new Vector2(3.6f, -26.9f), 1);
         // The start door and GenerateHero use the same position in every stage, so moving one
         // means moving the other.
         GenerateDoorStartAndEnd(new Vector2(-4f, 0f), new Vector2(6f, -27f));
@@ -133,12 +133,12 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateGold(new Vector2(6f, -21f), 1, 3);
         GenerateGold(new Vector2(2f, -24f), 1, 2);
         GenerateGold(new Vector2(-1f, -27f), 1, 3);
-        GeneratezZhuangShi(new Vector2(3.2f, 0f), 1);
-        GeneratezZhuangShi(new Vector2(6f, -2.7f), 6);
-        GeneratezZhuangShi(new Vector2(-5.2f, -6f), 2);
-        GeneratezZhuangShi(new Vector2(6.7f, -11.4f), 7);
-        GeneratezZhuangShi(new Vector2(-5.2f, -18f), 1);
-        GeneratezZhuangShi(new Vector2(-6f, -26f), 11);
+        GenerateZhuangShi(new Vector2(3.2f, 0f), 1);
+        GenerateZhuangShi(new Vector2(6f, -2.7f), 6);
+        GenerateZhuangShi(new Vector2(-5.2f, -6f), 2);
+        GenerateZhuangShi(new Vector2(6.7f, -11.4f), 7);
+        GenerateZhuangShi(new Vector2(-5.2f, -18f), 1);
+        GenerateZhuangShi(new Vector2(-6f, -26f), 11);
         // The exit door here is on the ground row at -30 and not on a floor row above it.
         GenerateDoorStartAndEnd(new Vector2(-3f, 0f), new Vector2(4f, -30f));
         GenerateHero(new Vector2(-3f, 0f), true);
@@ -180,9 +180,9 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateGold(new Vector2(2f, -3f), 1, 2);
         GenerateGold(new Vector2(-2f, -6f), 1, 5);
         GenerateGold(new Vector2(6f, -12f), 1, 3);
-        GeneratezZhuangShi(new Vector2(-2.3f, 3f), 1);
-        GeneratezZhuangShi(new Vector2(2.2f, 0f), 1);
-        GeneratezZhuangShi(new Vector2(-2.7f, -4f), 13);
+        GenerateZhuangShi(new Vector2(-2.3f, 3f), 1);
+        GenerateZhuangShi(new Vector2(2.2f, 0f), 1);
+        GenerateZhuangShi(new Vector2(-2.7f, -4f), 13);
         GenerateDoorStartAndEnd(new Vector2(0f, 0f), new Vector2(-6f, -12f));
         GenerateHero(new Vector2(0f, 0f), false);
         // -12 + 6.5 = -5.5.
@@ -240,13 +240,13 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateGold(new Vector2(2f, -24f), 1, 2);
         GenerateGold(new Vector2(-6f, -27f), 1, 2);
         GenerateGold(new Vector2(5f, -27f), 1, 3);
-        GeneratezZhuangShi(new Vector2(0f, 1.5f), 7);
-        GeneratezZhuangShi(new Vector2(2.6f, 0f), 1);
-        GeneratezZhuangShi(new Vector2(7.1f, -6.8f), 3);
-        GeneratezZhuangShi(new Vector2(-4f, -12f), 2);
-        GeneratezZhuangShi(new Vector2(0f, -12f), 5);
-        GeneratezZhuangShi(new Vector2(2.2f, -21f), 1);
-        GeneratezZhuangShi(new Vector2(-4f, -23f), 8);
+        GenerateZhuangShi(new Vector2(0f, 1.5f), 7);
+        GenerateZhuangShi(new Vector2(2.6f, 0f), 1);
+        GenerateZhuangShi(new Vector2(7.1f, -6.8f), 3);
+        GenerateZhuangShi(new Vector2(-4f, -12f), 2);
+        GenerateZhuangShi(new Vector2(0f, -12f), 5);
+        GenerateZhuangShi(new Vector2(2.2f, -21f), 1);
+        GenerateZhuangShi(new Vector2(-4f, -23f), 8);
         GenerateDoorStartAndEnd(new Vector2(4f, 0f), new Vector2(-4f, 0f));
         GenerateHero(new Vector2(4f, 0f), false);
         // -27 + 6.5 = -20.5.
@@ -290,10 +290,10 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateGold(new Vector2(-6f, -6f), 1, 5);
         GenerateGold(new Vector2(3f, -6f), 1, 2);
         GenerateGold(new Vector2(6f, -9f), 1, 2);
-        GeneratezZhuangShi(new Vector2(-6.5f, 0f), 1);
-        GeneratezZhuangShi(new Vector2(2.7f, -3f), 1);
-        GeneratezZhuangShi(new Vector2(-3f, -10f), 6);
-        GeneratezZhuangShi(new Vector2(5f, -11f), 11);
+        GenerateZhuangShi(new Vector2(-6.5f, 0f), 1);
+        GenerateZhuangShi(new Vector2(2.7f, -3f), 1);
+        GenerateZhuangShi(new Vector2(-3f, -10f), 6);
+        GenerateZhuangShi(new Vector2(5f, -11f), 11);
         GenerateDoorStartAndEnd(new Vector2(5f, -15f), new Vector2(-6f, 0f));
         GenerateHero(new Vector2(5f, -15f), false);
         // -15 + 6.5 = -8.5.
@@ -332,10 +332,10 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateGold(new Vector2(-3f, -9f), 1, 3);
         GenerateGold(new Vector2(6f, -12f), 1, 2);
         GenerateGold(new Vector2(-2f, -15f), 1, 3);
-        GeneratezZhuangShi(new Vector2(6.8f, 0f), 2);
-        GeneratezZhuangShi(new Vector2(2.8f, -6f), 9);
-        GeneratezZhuangShi(new Vector2(-2.7f, -6f), 1);
-        GeneratezZhuangShi(new Vector2(0f, -12f), 1);
+        GenerateZhuangShi(new Vector2(6.8f, 0f), 2);
+        GenerateZhuangShi(new Vector2(2.8f, -6f), 9);
+        GenerateZhuangShi(new Vector2(-2.7f, -6f), 1);
+        GenerateZhuangShi(new Vector2(0f, -12f), 1);
         GenerateDoorStartAndEnd(new Vector2(6f, 0f), new Vector2(-6f, -15f));
         GenerateHero(new Vector2(6f, 0f), false);
         // -15 + 6.5 = -8.5.
@@ -380,10 +380,10 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateGold(new Vector2(-7f, -9f), 1, 5);
         GenerateGold(new Vector2(0f, -12f), 1, 5);
         GenerateGold(new Vector2(-3f, -15f), 1, 5);
-        GeneratezZhuangShi(new Vector2(1f, -2f), 11);
-        GeneratezZhuangShi(new Vector2(2.5f, -2f), 11);
-        GeneratezZhuangShi(new Vector2(3.2f, -6f), 1);
-        GeneratezZhuangShi(new Vector2(-2.6f, -18f), 2);
+        GenerateZhuangShi(new Vector2(1f, -2f), 11);
+        GenerateZhuangShi(new Vector2(2.5f, -2f), 11);
+        GenerateZhuangShi(new Vector2(3.2f, -6f), 1);
+        GenerateZhuangShi(new Vector2(-2.6f, -18f), 2);
         GenerateDoorStartAndEnd(new Vector2(-4f, -18f), new Vector2(6f, 0f));
         GenerateHero(new Vector2(-4f, -18f), true);
         // -21 + 6.5 = -14.5.
@@ -427,10 +427,10 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateGold(new Vector2(2f, -15f), 1, 3);
         GenerateSpikeTrap(new Vector2(-8f, -15f), 3);
         GenerateSpikeTrap(new Vector2(5f, -15f), 4);
-        GeneratezZhuangShi(new Vector2(-3f, 0f), 1);
-        GeneratezZhuangShi(new Vector2(3f, 0f), 1);
-        GeneratezZhuangShi(new Vector2(-3f, -6f), 2);
-        GeneratezZhuangShi(new Vector2(-5.8f, -11f), 6);
+        GenerateZhuangShi(new Vector2(-3f, 0f), 1);
+        GenerateZhuangShi(new Vector2(3f, 0f), 1);
+        GenerateZhuangShi(new Vector2(-3f, -6f), 2);
+        GenerateZhuangShi(new Vector2(-5.8f, -11f), 6);
         GenerateDoorStartAndEnd(new Vector2(0f, 0f), new Vector2(6f, -6f));
         GenerateHero(new Vector2(0f, 0f), true);
         // This one is ground -15 + 7.5, not the 6.5 offset used by the other stages.

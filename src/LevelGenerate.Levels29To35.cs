@@ -36,8 +36,8 @@ public partial class LevelGenerate : MonoBehaviour
 		// Nine spikes start at x 0 on the ground row, so the teleport target at x -4 lands left of
 		// them.
 		GenerateSpikeTrap(new Vector2(0f, -12f), 9);
-		GeneratezZhuangShi(new Vector2(-4.7f, 0), 1);
-		GeneratezZhuangShi(new Vector2(6.7f, 0), 2);
+		GenerateZhuangShi(new Vector2(-4.7f, 0), 1);
+		GenerateZhuangShi(new Vector2(6.7f, 0), 2);
 
 		// The start door and the hero share the same point, so the hero appears in front of the
 		// start door; moving one without the other separates them.
@@ -81,10 +81,10 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateDoorTransfer(new Vector2(5f, -9), new Vector2(-3, -9));
 
 
-		GeneratezZhuangShi(new Vector2(0, 1.8f), 10);
-		GeneratezZhuangShi(new Vector2(-2.8f, 0), 1);
-		GeneratezZhuangShi(new Vector2(7.3f, -3.8f), 4);
-		GeneratezZhuangShi(new Vector2(3.3f, -9), 2);
+		GenerateZhuangShi(new Vector2(0, 1.8f), 10);
+		GenerateZhuangShi(new Vector2(-2.8f, 0), 1);
+		GenerateZhuangShi(new Vector2(7.3f, -3.8f), 4);
+		GenerateZhuangShi(new Vector2(3.3f, -9), 2);
 
 		GenerateDoorStartAndEnd(new Vector2(-6f, 0f), new Vector2(6f, 0));
 		GenerateHero(new Vector2(-6f, 0), true);
@@ -144,14 +144,14 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold(new Vector2(6, -27), 1, 2);
 		GenerateGold(new Vector2(-5, -30), 1, 3);
 
-		GeneratezZhuangShi(new Vector2(3f, 0), 1);
-		GeneratezZhuangShi(new Vector2(-2.8f, -3.6f), 14);
-		GeneratezZhuangShi(new Vector2(6.5f, -5.8f), 7);
-		GeneratezZhuangShi(new Vector2(-1.9f, -12.7f), 15);
-		GeneratezZhuangShi(new Vector2(-3.2f, -18), 2);
-		GeneratezZhuangShi(new Vector2(-5f, -26), 12);
-		GeneratezZhuangShi(new Vector2(-3.5f, -26), 12);
-		GeneratezZhuangShi(new Vector2(-2f, -26), 12);
+		GenerateZhuangShi(new Vector2(3f, 0), 1);
+		GenerateZhuangShi(new Vector2(-2.8f, -3.6f), 14);
+		GenerateZhuangShi(new Vector2(6.5f, -5.8f), 7);
+		GenerateZhuangShi(new Vector2(-1.9f, -12.7f), 15);
+		GenerateZhuangShi(new Vector2(-3.2f, -18), 2);
+		GenerateZhuangShi(new Vector2(-5f, -26), 12);
+		GenerateZhuangShi(new Vector2(-3.5f, -26), 12);
+		GenerateZhuangShi(new Vector2(-2f, -26), 12);
 
 		// The exit door is on the ground row at y -30, so the stage is cleared by reaching the
 		// bottom.
@@ -208,13 +208,13 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold(new Vector2(-6, -24), 1, 3);
 		GenerateGold(new Vector2(4, -30), 1, 3);
 
-		GeneratezZhuangShi(new Vector2(-4f, 0), 1);
-		GeneratezZhuangShi(new Vector2(-1.5f, -6), 15);
-		GeneratezZhuangShi(new Vector2(4.2f, -9), 2);
-		GeneratezZhuangShi(new Vector2(-4f, -15.6f), 14);
-		GeneratezZhuangShi(new Vector2(-3f, -15.6f), 14);
-		GeneratezZhuangShi(new Vector2(-6, -19), 7);
-		GeneratezZhuangShi(new Vector2(1.7f, -27), 1);
+		GenerateZhuangShi(new Vector2(-4f, 0), 1);
+		GenerateZhuangShi(new Vector2(-1.5f, -6), 15);
+		GenerateZhuangShi(new Vector2(4.2f, -9), 2);
+		GenerateZhuangShi(new Vector2(-4f, -15.6f), 14);
+		GenerateZhuangShi(new Vector2(-3f, -15.6f), 14);
+		GenerateZhuangShi(new Vector2(-6, -19), 7);
+		GenerateZhuangShi(new Vector2(1.7f, -27), 1);
 
 		// The exit door is on the ground row at the left, x -5.
 		GenerateDoorStartAndEnd(new Vector2(0, 0), new Vector2(-5, -30));
@@ -261,14 +261,14 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold(new Vector2(0, -22), 2, 1);
 		GenerateGold(new Vector2(1, -24), 1, 3);
 
-		GeneratezZhuangShi(new Vector2(1.7f, 0), 1);
-		GeneratezZhuangShi(new Vector2(-6, 0), 9);
-		GeneratezZhuangShi(new Vector2(-4.9f, 0), 14);
-		GeneratezZhuangShi(new Vector2(-5f, -6), 1);
-		GeneratezZhuangShi(new Vector2(0f, -8.6f), 5);
-		GeneratezZhuangShi(new Vector2(-4.7f, -15.8f), 13);
-		GeneratezZhuangShi(new Vector2(1.5f, -21.5f), 15);
-		GeneratezZhuangShi(new Vector2(5.2f, -20), 7);
+		GenerateZhuangShi(new Vector2(1.7f, 0), 1);
+		GenerateZhuangShi(new Vector2(-6, 0), 9);
+		GenerateZhuangShi(new Vector2(-4.9f, 0), 14);
+		GenerateZhuangShi(new Vector2(-5f, -6), 1);
+		GenerateZhuangShi(new Vector2(0f, -8.6f), 5);
+		GenerateZhuangShi(new Vector2(-4.7f, -15.8f), 13);
+		GenerateZhuangShi(new Vector2(1.5f, -21.5f), 15);
+		GenerateZhuangShi(new Vector2(5.2f, -20), 7);
 		// The exit door stands on floor row -21, not on the ground row.
 		GenerateDoorStartAndEnd(new Vector2(3f, 0), new Vector2(-6, -21));
 		// The second argument is false here while the earlier stages pass true; the hero still
@@ -324,13 +324,13 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold(new Vector2(-6, -21), 1, 2);
 		GenerateGold(new Vector2(-2, -27), 1, 7);
 
-		GeneratezZhuangShi(new Vector2(3f, -3), 1);
-		GeneratezZhuangShi(new Vector2(-5f, -6.7f), 15);
-		GeneratezZhuangShi(new Vector2(-6.3f, -8.1f), 11);
-		GeneratezZhuangShi(new Vector2(-4.3f, -11.9f), 2);
-		GeneratezZhuangShi(new Vector2(3.5f, -16.3f), 6);
-		GeneratezZhuangShi(new Vector2(-6f, -21), 1);
-		GeneratezZhuangShi(new Vector2(5.6f, -22), 7);
+		GenerateZhuangShi(new Vector2(3f, -3), 1);
+		GenerateZhuangShi(new Vector2(-5f, -6.7f), 15);
+		GenerateZhuangShi(new Vector2(-6.3f, -8.1f), 11);
+		GenerateZhuangShi(new Vector2(-4.3f, -11.9f), 2);
+		GenerateZhuangShi(new Vector2(3.5f, -16.3f), 6);
+		GenerateZhuangShi(new Vector2(-6f, -21), 1);
+		GenerateZhuangShi(new Vector2(5.6f, -22), 7);
 
 		// The exit door at (0, -24) is above the ground row at -27; the stop value -20.5 is 3.5
 		// above the exit row and 6.5 above the ground.
@@ -387,19 +387,19 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold(new Vector2(6, -30), 1, 3);
 		GenerateGold(new Vector2(6, -33), 1, 3);
 
-		GeneratezZhuangShi(new Vector2(0, 0), 1);
-		GeneratezZhuangShi(new Vector2(-5.8f, -4.2f), 6);
-		GeneratezZhuangShi(new Vector2(7.1f, -6.8f), 3);
-		GeneratezZhuangShi(new Vector2(-5f, -6), 1);
-		GeneratezZhuangShi(new Vector2(-4, -11), 11);
-		GeneratezZhuangShi(new Vector2(-2.5f, -11), 11);
-		GeneratezZhuangShi(new Vector2(-1, -11), 11);
-		GeneratezZhuangShi(new Vector2(0.5f, -11), 11);
-		GeneratezZhuangShi(new Vector2(2, -11), 11);
-		GeneratezZhuangShi(new Vector2(3.5f, -11), 11);
-		GeneratezZhuangShi(new Vector2(-3.3f, -15), 2);
-		GeneratezZhuangShi(new Vector2(-5f, -21), 15);
-		GeneratezZhuangShi(new Vector2(0, -30), 5);
+		GenerateZhuangShi(new Vector2(0, 0), 1);
+		GenerateZhuangShi(new Vector2(-5.8f, -4.2f), 6);
+		GenerateZhuangShi(new Vector2(7.1f, -6.8f), 3);
+		GenerateZhuangShi(new Vector2(-5f, -6), 1);
+		GenerateZhuangShi(new Vector2(-4, -11), 11);
+		GenerateZhuangShi(new Vector2(-2.5f, -11), 11);
+		GenerateZhuangShi(new Vector2(-1, -11), 11);
+		GenerateZhuangShi(new Vector2(0.5f, -11), 11);
+		GenerateZhuangShi(new Vector2(2, -11), 11);
+		GenerateZhuangShi(new Vector2(3.5f, -11), 11);
+		GenerateZhuangShi(new Vector2(-3.3f, -15), 2);
+		GenerateZhuangShi(new Vector2(-5f, -21), 15);
+		GenerateZhuangShi(new Vector2(0, -30), 5);
 		
 		GenerateDoorStartAndEnd(new Vector2(0, 0), new Vector2(-6, -33));
 		GenerateHero(new Vector2(0, 0), false);

@@ -69,12 +69,12 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(5f,-30f),1,3);
 
 		//装饰
-		GeneratezZhuangShi(new Vector2(-2.3f,3f),1);
-		GeneratezZhuangShi(new Vector2(-6.8f,-2.2f),8);
-		GeneratezZhuangShi(new Vector2(4f,-6f),2);
-		GeneratezZhuangShi(new Vector2(-6.3f,-17.2f),8);
-		GeneratezZhuangShi(new Vector2(-2.7f,-21f),1);
-		GeneratezZhuangShi(new Vector2(2.8f,-27.9f),13);
+		GenerateZhuangShi(new Vector2(-2.3f,3f),1);
+		GenerateZhuangShi(new Vector2(-6.8f,-2.2f),8);
+		GenerateZhuangShi(new Vector2(4f,-6f),2);
+		GenerateZhuangShi(new Vector2(-6.3f,-17.2f),8);
+		GenerateZhuangShi(new Vector2(-2.7f,-21f),1);
+		GenerateZhuangShi(new Vector2(2.8f,-27.9f),13);
 
 		// The start door and the hero's spawn use the same point, (1, 0), so keep them in step.
 		// The exit sits on the ground row.
@@ -155,14 +155,14 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(6f,-24f),1,2);
 
 		//装饰
-		GeneratezZhuangShi(new Vector2(5f,3f),1);
-		GeneratezZhuangShi(new Vector2(-6f,4.8f),7);
-		GeneratezZhuangShi(new Vector2(6f,7.9f),5);
-		GeneratezZhuangShi(new Vector2(-2.2f,-3f),1);
-		GeneratezZhuangShi(new Vector2(-3f,-12f),14);
-		GeneratezZhuangShi(new Vector2(6.5f,-12f),15);
-		GeneratezZhuangShi(new Vector2(-4f,-15f),1);
-		GeneratezZhuangShi(new Vector2(4.3f,-21f),2);
+		GenerateZhuangShi(new Vector2(5f,3f),1);
+		GenerateZhuangShi(new Vector2(-6f,4.8f),7);
+		GenerateZhuangShi(new Vector2(6f,7.9f),5);
+		GenerateZhuangShi(new Vector2(-2.2f,-3f),1);
+		GenerateZhuangShi(new Vector2(-3f,-12f),14);
+		GenerateZhuangShi(new Vector2(6.5f,-12f),15);
+		GenerateZhuangShi(new Vector2(-4f,-15f),1);
+		GenerateZhuangShi(new Vector2(4.3f,-21f),2);
 
 		GenerateDoorStartAndEnd (new Vector2(0f,0f),new Vector2(-2f,-24f));
 		GenerateHero (new Vector2(0f,0f),false);
@@ -242,13 +242,13 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(2f,-33f),1,3);
 
 		//装饰
-		GeneratezZhuangShi(new Vector2(1f,0f),1);
-		GeneratezZhuangShi(new Vector2(5.4f,-2.8f),10);
-		GeneratezZhuangShi(new Vector2(-3.2f,-9f),2);
-		GeneratezZhuangShi(new Vector2(5.8f,-11f),11);
-		GeneratezZhuangShi(new Vector2(-6.5f,-18f),9);
-		GeneratezZhuangShi(new Vector2(-1.8f,-20.3f),7);
-		GeneratezZhuangShi(new Vector2(-5f,-24f),1);
+		GenerateZhuangShi(new Vector2(1f,0f),1);
+		GenerateZhuangShi(new Vector2(5.4f,-2.8f),10);
+		GenerateZhuangShi(new Vector2(-3.2f,-9f),2);
+		GenerateZhuangShi(new Vector2(5.8f,-11f),11);
+		GenerateZhuangShi(new Vector2(-6.5f,-18f),9);
+		GenerateZhuangShi(new Vector2(-1.8f,-20.3f),7);
+		GenerateZhuangShi(new Vector2(-5f,-24f),1);
 		
 		// The start door and the hero share (-2, 0). The exit's y matches the ground at -36.
 		GenerateDoorStartAndEnd (new Vector2(-2f,0f),new Vector2(3f,-36f));
@@ -328,14 +328,14 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(-5f,-33f),1,5);
 
 		//装饰
-		GeneratezZhuangShi(new Vector2(5.6f,-1f),6);
-		GeneratezZhuangShi(new Vector2(4f,1.8f),7);
-		GeneratezZhuangShi(new Vector2(-6.3f,-3f),9);
-		GeneratezZhuangShi(new Vector2(0f,-6.7f),15);
-		GeneratezZhuangShi(new Vector2(1.2f,-12f),1);
-		GeneratezZhuangShi(new Vector2(-1.5f,-18f),2);
-		GeneratezZhuangShi(new Vector2(7f,-21.8f),3);
-		GeneratezZhuangShi(new Vector2(-1f,-27f),1);
+		GenerateZhuangShi(new Vector2(5.6f,-1f),6);
+		GenerateZhuangShi(new Vector2(4f,1.8f),7);
+		GenerateZhuangShi(new Vector2(-6.3f,-3f),9);
+		GenerateZhuangShi(new Vector2(0f,-6.7f),15);
+		GenerateZhuangShi(new Vector2(1.2f,-12f),1);
+		GenerateZhuangShi(new Vector2(-1.5f,-18f),2);
+		GenerateZhuangShi(new Vector2(7f,-21.8f),3);
+		GenerateZhuangShi(new Vector2(-1f,-27f),1);
 		
 		GenerateDoorStartAndEnd(new Vector2(-3f,0f),new Vector2(5f,-33f));
 		// This call passes true where stages 36 to 38 pass false, and the start door is at the
@@ -389,12 +389,12 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(-7f,-18f),1,1);
 
 		//装饰
-		GeneratezZhuangShi(new Vector2(-5.8f,1.7f),10);
-		GeneratezZhuangShi(new Vector2(-1.5f,-3f),1);
-		GeneratezZhuangShi(new Vector2(-5f,-5.5f),6);
-		GeneratezZhuangShi(new Vector2(-6f,-11f),8);
-		GeneratezZhuangShi(new Vector2(-4f,-11f),8);
-		GeneratezZhuangShi(new Vector2(0f,-12f),2);
+		GenerateZhuangShi(new Vector2(-5.8f,1.7f),10);
+		GenerateZhuangShi(new Vector2(-1.5f,-3f),1);
+		GenerateZhuangShi(new Vector2(-5f,-5.5f),6);
+		GenerateZhuangShi(new Vector2(-6f,-11f),8);
+		GenerateZhuangShi(new Vector2(-4f,-11f),8);
+		GenerateZhuangShi(new Vector2(0f,-12f),2);
 		
 		GenerateDoorStartAndEnd (new Vector2(4f,0f),new Vector2(-4f,-18f));
 		GenerateHero (new Vector2(4f,0f),false);
@@ -442,11 +442,11 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(-2f,-15f),1,8);
 
 		//装饰
-		GeneratezZhuangShi(new Vector2(2f,0f),1);
-		GeneratezZhuangShi(new Vector2(-6.5f,-4f),6);
-		GeneratezZhuangShi(new Vector2(6.2f,1.8f),7);
-		GeneratezZhuangShi(new Vector2(-3.5f,-9f),1);
-		GeneratezZhuangShi(new Vector2(6.3f,-6.6f),14);
+		GenerateZhuangShi(new Vector2(2f,0f),1);
+		GenerateZhuangShi(new Vector2(-6.5f,-4f),6);
+		GenerateZhuangShi(new Vector2(6.2f,1.8f),7);
+		GenerateZhuangShi(new Vector2(-3.5f,-9f),1);
+		GenerateZhuangShi(new Vector2(6.3f,-6.6f),14);
 		
 		GenerateDoorStartAndEnd (new Vector2(0f,0f),new Vector2(-5f,-15f));
 		GenerateHero (new Vector2(0f,0f),true);
@@ -494,10 +494,10 @@ public partial class LevelGenerate : MonoBehaviour {
 		GenerateGold(new Vector2(3f,-12f),1,3);
 
 		//装饰
-		GeneratezZhuangShi(new Vector2(3f,3f),1);
-		GeneratezZhuangShi(new Vector2(-7.3f,-3.7f),3);
-		GeneratezZhuangShi(new Vector2(5.5f,-2.5f),11);
-		GeneratezZhuangShi(new Vector2(7f,-2.5f),11);
+		GenerateZhuangShi(new Vector2(3f,3f),1);
+		GenerateZhuangShi(new Vector2(-7.3f,-3.7f),3);
+		GenerateZhuangShi(new Vector2(5.5f,-2.5f),11);
+		GenerateZhuangShi(new Vector2(7f,-2.5f),11);
 
 		GenerateDoorStartAndEnd (new Vector2(-3f,0f),new Vector2(0f,-15f));
 		GenerateHero (new Vector2(-3f,0f),true);

@@ -54,10 +54,10 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold (new Vector2 (4, -15), 1, 4);
 		GenerateGold (new Vector2 (0, -21), 1, 6);
 
-		GeneratezZhuangShi (new Vector2 (6, 0), 1);
-		GeneratezZhuangShi (new Vector2 (0.5f, -4.2f), 6);
-		GeneratezZhuangShi (new Vector2 (-2.2f, -9), 2);
-		GeneratezZhuangShi (new Vector2 (2.7f, -18.6f), 14);
+		GenerateZhuangShi (new Vector2 (6, 0), 1);
+		GenerateZhuangShi (new Vector2 (0.5f, -4.2f), 6);
+		GenerateZhuangShi (new Vector2 (-2.2f, -9), 2);
+		GenerateZhuangShi (new Vector2 (2.7f, -18.6f), 14);
 
 		// The start door and the hero share one point, so the hero appears at the entrance; the
 		// exit is on the bottom ground row.
@@ -131,12 +131,12 @@ public partial class LevelGenerate : MonoBehaviour
 
 		GenerateGold (new Vector2(-2, -15), 1, 3);
 
-		GeneratezZhuangShi (new Vector2 (-3.7f, 0), 1);
-		GeneratezZhuangShi (new Vector2 (0, 3.5f), 11);
-		GeneratezZhuangShi (new Vector2 (-1.5f, 3.5f), 11);
-		GeneratezZhuangShi (new Vector2 (1.5f, 3.5f), 11);
-		GeneratezZhuangShi (new Vector2 (5.3f, -9), 1);
-		GeneratezZhuangShi (new Vector2 (-6, -9.8f), 13);
+		GenerateZhuangShi (new Vector2 (-3.7f, 0), 1);
+		GenerateZhuangShi (new Vector2 (0, 3.5f), 11);
+		GenerateZhuangShi (new Vector2 (-1.5f, 3.5f), 11);
+		GenerateZhuangShi (new Vector2 (1.5f, 3.5f), 11);
+		GenerateZhuangShi (new Vector2 (5.3f, -9), 1);
+		GenerateZhuangShi (new Vector2 (-6, -9.8f), 13);
 
 		GenerateDoorStartAndEnd (new Vector2 (-5, 0), new Vector2(6, -15));
 		// Stage 44 and 45 pass true here, while stage 43 leaves it out.
@@ -186,9 +186,9 @@ public partial class LevelGenerate : MonoBehaviour
 		GenerateGold (new Vector2 (-2.7f, -9), 1, 3);
 		GenerateGold (new Vector2 (-1, -12), 1, 5);
 
-		GeneratezZhuangShi (new Vector2 (-6.5f, 0), 1);
-		GeneratezZhuangShi (new Vector2 (3.2f, 0), 2);
-		GeneratezZhuangShi (new Vector2 (6.3f, -4.3f), 10);
+		GenerateZhuangShi (new Vector2 (-6.5f, 0), 1);
+		GenerateZhuangShi (new Vector2 (3.2f, 0), 2);
+		GenerateZhuangShi (new Vector2 (6.3f, -4.3f), 10);
 
 		GenerateDoorStartAndEnd (new Vector2 (-6, 0), new Vector2(5, -12));
 		GenerateHero (new Vector2 (-6, 0), true);

@@ -38,7 +38,7 @@ public partial class LevelGenerate : MonoBehaviour
     public Transform SpikeTrap = null;
     private Vector2 spikeTrapPos;
     private Transform lastSpikeTrap;
-    private float sprikeTrapDis = 0f;
+    private float spikeTrapDis = 0f;
 
     public Transform Fire01Trap = null;
     private Vector2 fire01TrapPos;
@@ -234,7 +234,7 @@ public partial class LevelGenerate : MonoBehaviour
 
     public void GenerateSpikeTrap(Vector2 pos, int num = 1)
     {
-        spikeTrapPos = new Vector2(pos.x, pos.y + sprikeTrapDis);
+        spikeTrapPos = new Vector2(pos.x, pos.y + spikeTrapDis);
         for (int i = 0; i < num; ++i)
         {
             lastSpikeTrap = Instantiate(SpikeTrap, spikeTrapPos, Quaternion.identity) as Transform;
@@ -437,7 +437,7 @@ public partial class LevelGenerate : MonoBehaviour
     /// <summary>
     /// id indexes ZhuangShi directly with no range check, so it must be a valid index.
     /// </summary>
-    public void GeneratezZhuangShi(Vector2 pos, int id)
+    public void GenerateZhuangShi(Vector2 pos, int id)
     {
         Transform lastZhuangShi = Instantiate(ZhuangShi[id], pos, Quaternion.identity) as Transform;
         lastZhuangShi.parent = MapParent;
@@ -462,12 +462,12 @@ public partial class LevelGenerate : MonoBehaviour
         // point.
         GenerateHero(new Vector2(0.0f, 0f), true);
 
-        GeneratezZhuangShi(new Vector2(0f, -2.2f), 0);
-        GeneratezZhuangShi(new Vector2(-3.58f, 0f), 1);
-        GeneratezZhuangShi(new Vector2(-6, 2), 10);
-        GeneratezZhuangShi(new Vector2(6, 2), 10);
-        GeneratezZhuangShi(new Vector2(-3.85f, -4.0f), 6);
-        GeneratezZhuangShi(new Vector2(7.02f, -1.58f), 8);
+        GenerateZhuangShi(new Vector2(0f, -2.2f), 0);
+        GenerateZhuangShi(new Vector2(-3.58f, 0f), 1);
+        GenerateZhuangShi(new Vector2(-6, 2), 10);
+        GenerateZhuangShi(new Vector2(6, 2), 10);
+        GenerateZhuangShi(new Vector2(-3.85f, -4.0f), 6);
+        GenerateZhuangShi(new Vector2(7.02f, -1.58f), 8);
 
         // The camera stops following at y = -2.5 in the short levels. The deeper levels below use
         // -8.5.
@@ -503,11 +503,11 @@ public partial class LevelGenerate : MonoBehaviour
 
         GenerateHero(new Vector2(-2f, 0f), true);
 
-        GeneratezZhuangShi(new Vector2(-7, 0), 2);
-        GeneratezZhuangShi(new Vector2(-5, 0), 1);
-        GeneratezZhuangShi(new Vector2(5.8f, 2), 3);
-        GeneratezZhuangShi(new Vector2(7.4f, -3.7f), 4);
-        GeneratezZhuangShi(new Vector2(-6.5f, -4.3f), 6);
+        GenerateZhuangShi(new Vector2(-7, 0), 2);
+        GenerateZhuangShi(new Vector2(-5, 0), 1);
+        GenerateZhuangShi(new Vector2(5.8f, 2), 3);
+        GenerateZhuangShi(new Vector2(7.4f, -3.7f), 4);
+        GenerateZhuangShi(new Vector2(-6.5f, -4.3f), 6);
 
         CameraStopFollowValue = -2.5f;
     }
@@ -543,12 +543,12 @@ public partial class LevelGenerate : MonoBehaviour
         // This hero starts at the right edge, so it faces left toward the rest of the level.
         GenerateHero(new Vector2(4f, 0f), false);
 
-        GeneratezZhuangShi(new Vector2(-6f, 2f), 5);
-        GeneratezZhuangShi(new Vector2(-2.5f, 0), 2);
-        GeneratezZhuangShi(new Vector2(-0.3f, 0), 1);
-        GeneratezZhuangShi(new Vector2(7f, 0f), 1);
-        GeneratezZhuangShi(new Vector2(5.3f, -2.6f), 6);
-        GeneratezZhuangShi(new Vector2(-1.8f, -6), 2);
+        GenerateZhuangShi(new Vector2(-6f, 2f), 5);
+        GenerateZhuangShi(new Vector2(-2.5f, 0), 2);
+        GenerateZhuangShi(new Vector2(-0.3f, 0), 1);
+        GenerateZhuangShi(new Vector2(7f, 0f), 1);
+        GenerateZhuangShi(new Vector2(5.3f, -2.6f), 6);
+        GenerateZhuangShi(new Vector2(-1.8f, -6), 2);
 
         CameraStopFollowValue = -8.5f;
     }
@@ -578,11 +578,11 @@ public partial class LevelGenerate : MonoBehaviour
         GenerateGold(new Vector2(0f, -12), 1, 2);
         GenerateGold(new Vector2(-4f, -15), 1, 2);
 
-        GeneratezZhuangShi(new Vector2(-4.4f, -3), 1);
-        GeneratezZhuangShi(new Vector2(7.4f, 0), 2);
-        GeneratezZhuangShi(new Vector2(-3.6f, 0), 6);
-        GeneratezZhuangShi(new Vector2(6.8f, -6.75f), 3);
-        GeneratezZhuangShi(new Vector2(-6.4f, -10), 8);
+        GenerateZhuangShi(new Vector2(-4.4f, -3), 1);
+        GenerateZhuangShi(new Vector2(7.4f, 0), 2);
+        GenerateZhuangShi(new Vector2(-3.6f, 0), 6);
+        GenerateZhuangShi(new Vector2(6.8f, -6.75f), 3);
+        GenerateZhuangShi(new Vector2(-6.4f, -10), 8);
 
         GenerateDoorStartAndEnd(new Vector2(4f, 0f), new Vector2(4f, -15f));
 

@@ -12,7 +12,7 @@ public class LevelScrollGesture : MonoBehaviour, IBeginDragHandler, IEndDragHand
 	int moveDis = 2368; 
 	int levelsToggleID;
 	Vector2 previousPos;//拖拽之前的坐标位置
-	Vector2 currectPos;//拖拽之后的坐标位置
+	Vector2 currentPos;//拖拽之后的坐标位置
 	bool isCanScroll = true;//当其正在左移或右移时不能再拖拽
     LevelChooseUI theLevelChooseUI;
 
@@ -23,33 +23,33 @@ public class LevelScrollGesture : MonoBehaviour, IBeginDragHandler, IEndDragHand
     }
 
     //开始拖动事件
-    public void OnBeginDrag(PointerEventData eventDate)
+    public void OnBeginDrag(PointerEventData eventData)
     {
-        previousPos = eventDate.position;
+        previousPos = eventData.position;
     }
 
     //结束拖动事件
-    public void OnEndDrag(PointerEventData eventDate)
+    public void OnEndDrag(PointerEventData eventData)
     {
         if (isCanScroll)
         {
-            currectPos = eventDate.position;
+            currentPos = eventData.position;
             // A drag must move more than 10 pixels to count, so a tap does not flip the page.
-            if (currectPos.x > previousPos.x+10)//向右滑时，图片左移
+            if (currentPos.x > previousPos.x+10)//向右滑时，图片左移
             {
                 if(LevelGroup.anchoredPosition.x < -100)//第一个关卡集时无效
                 {
-                    LevelGroup.DOAnchorPos(new Vector2(LevelGroup.anchoredPosition.x + moveDis, 0), 0.5f).SetEase(Ease.OutBack).OnComplete(OnCompleteDradEnd);
+                    LevelGroup.DOAnchorPos(new Vector2(LevelGroup.anchoredPosition.x + moveDis, 0), 0.5f).SetEase(Ease.OutBack).OnComplete(OnCompleteDragEnd);
                     isCanScroll = false;
                     levelsToggleID--;
                 }
             }
-            else if(currectPos.x < previousPos.x-10)//向左滑时，图片右移
+            else if(currentPos.x < previousPos.x-10)//向左滑时，图片右移
             {
                 // The last page sits at -7104, so a left swipe from there does nothing.
                 if(LevelGroup.anchoredPosition.x > -7004)
                 {
-                    LevelGroup.DOAnchorPos(new Vector2(LevelGroup.anchoredPosition.x - moveDis, 0), 0.5f).SetEase(Ease.OutBack).OnComplete(OnCompleteDradEnd);
+                    LevelGroup.DOAnchorPos(new Vector2(LevelGroup.anchoredPosition.x - moveDis, 0), 0.5f).SetEase(Ease.OutBack).OnComplete(OnCompleteDragEnd);
                     isCanScroll = false;
                     levelsToggleID++;
                 }
@@ -58,7 +58,7 @@ public class LevelScrollGesture : MonoBehaviour, IBeginDragHandler, IEndDragHand
     }
 
     //一次拖拽结束后时调用此方法
-    void OnCompleteDradEnd()
+    void OnCompleteDragEnd()
     {
         isCanScroll = true;
         // Runs only after the tween finishes, so the page toggle follows the page actually shown.
@@ -70,32 +70,32 @@ public class LevelScrollGesture : MonoBehaviour, IBeginDragHandler, IEndDragHand
     void InitPos()
     {
         DateBase.Date date = DateBase.db.SelectKey<DateBase.Date>("dates", "common");
-        int currectLevel = (int)date["currectLevelID"];
+        int currentLevel = (int)date["currectLevelID"];
         Vector2 initPos = Vector2.zero;
 
 		// Maps the saved current level to its page: 1-5, 6-15, 16-30, 31-44. Level 45 goes back to
 		// the first page. Any value outside 1-45 keeps page 0 at offset zero.
-		if ((currectLevel >= 1) && (currectLevel <= 5))
+		if ((currentLevel >= 1) && (currentLevel <= 5))
         {
             levelsToggleID = 0;
             initPos = new Vector2(0, 0);
         }
-		else if ((currectLevel >= 6) && (currectLevel <= 15))
+		else if ((currentLevel >= 6) && (currentLevel <= 15))
         {
             levelsToggleID = 1;
             initPos = new Vector2(-2368, 0);
         }
-		else if ((currectLevel >= 16) && (currectLevel <= 30))
+		else if ((currentLevel >= 16) && (currentLevel <= 30))
         {
             levelsToggleID = 2;
             initPos = new Vector2(-4736, 0);
         }
-		else if ((currectLevel >= 31) && (currectLevel < 45))
+		else if ((currentLevel >= 31) && (currentLevel < 45))
         {
             levelsToggleID = 3;
             initPos = new Vector2(-7104, 0);
         }
-		else if (currectLevel == 45)
+		else if (currentLevel == 45)
         {
             levelsToggleID = 0;
             initPos = new Vector2(0, 0);

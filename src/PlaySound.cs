@@ -16,7 +16,7 @@ public class PlaySound : MonoBehaviour ,IPointerClickHandler  {
 		}
 	}
 	
-	public void OnPointerClick(PointerEventData enevtDate){
+	public void OnPointerClick(PointerEventData eventData){
 		if( type == Type.click ){
 			AudioController.Play(audioName);
 		}
