@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>Issue 7: every level builds, plays and saves its result.</summary>
+	/// <summary>Every level builds, plays and saves its result.</summary>
 	public class LevelTests
 	{
 		/// <summary>Plays level id from a fresh save, or from a save that is past the story.</summary>

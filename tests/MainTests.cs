@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>Issue 5: the Main screen, the story, sound settings and the Escape key.</summary>
+	/// <summary>The Main screen, the story, sound settings and the Escape key.</summary>
 	public class MainTests
 	{
 		static int Count (string text, string part)

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>Issue 8: sign-in, score, leaderboard, rename, more games and loading.</summary>
+	/// <summary>Sign-in, score, leaderboard, rename, more games and loading.</summary>
 	public class OnlineTests
 	{
 		const string Players = @"

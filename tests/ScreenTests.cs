@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>Issue 6: the level choose, shop and achievement screens.</summary>
+	/// <summary>The level choose, shop and achievement screens.</summary>
 	public class ScreenTests
 	{
 		static bool Active (string path)

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>Issue 2: the game starts from StartUp and reaches Main after StartUp's time.</summary>
+	/// <summary>The game starts from StartUp and reaches Main after StartUp's time.</summary>
 	public class StartUpTests
 	{
 		[Fact]
@@ -18,7 +18,7 @@ namespace Tests
 		}
 	}
 
-	/// <summary>Issue 3: the save store seeds once and keeps the player's progress across runs.</summary>
+	/// <summary>The save store seeds once and keeps the player's progress across runs.</summary>
 	public class SaveTests
 	{
 		[Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>Issue 4: the DOTween calls animate, through the sample components and the screens.</summary>
+	/// <summary>The DOTween calls animate, through the sample components and the screens.</summary>
 	public class TweenTests
 	{
 		static void Near (float expected, float actual)
