@@ -83,17 +83,17 @@ public class LevelScrollGesture : MonoBehaviour, IBeginDragHandler, IEndDragHand
 		else if ((currentLevel >= 6) && (currentLevel <= 15))
         {
             levelsToggleID = 1;
-            initPos = new Vector2(-2368, 0);
+            initPos = new Vector2(-moveDis, 0);
         }
 		else if ((currentLevel >= 16) && (currentLevel <= 30))
         {
             levelsToggleID = 2;
-            initPos = new Vector2(-4736, 0);
+            initPos = new Vector2(-2 * moveDis, 0);
         }
 		else if ((currentLevel >= 31) && (currentLevel < 45))
         {
             levelsToggleID = 3;
-            initPos = new Vector2(-7104, 0);
+            initPos = new Vector2(-3 * moveDis, 0);
         }
 		else if (currentLevel == 45)
         {
